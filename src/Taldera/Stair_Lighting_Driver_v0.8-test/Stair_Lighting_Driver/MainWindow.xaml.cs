@@ -1,0 +1,2613 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Media.Imaging;
+using System.IO.Ports;
+using System.IO.Compression;
+                    
+namespace Stair_Lighting_Driver
+{
+    /// <summary>
+    /// Logika interakcji dla klasy MainWindow.xaml
+    /// </summary>
+    public partial class MainWindow : Window
+    {
+        public MainWindow()
+        {
+            InitializeComponent();
+        }
+
+        #region "Zdarzenia"
+
+        private void slider1_ValueChanged(object sender, RoutedPropertyChangedEventArgs<double> e)
+        {
+            label_wyp_con_1.Content = "= " + ((int)(slider_out_1.Value)).ToString();
+        }
+
+        private void comboBox_anime1_type_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            Set_regim_settings_in_window_3((int)comboBox_anime1_type.SelectedIndex);
+        }
+
+        private void button1_Click_1(object sender, RoutedEventArgs e)
+        {
+            Send_ani(1);
+        }
+
+        private void button_start_ani_2_Click(object sender, RoutedEventArgs e)
+        {
+            Send_ani(2);
+        }
+
+        private void image1_ImageFailed(object sender, ExceptionRoutedEventArgs e)
+        {
+            try
+            {
+                // Create image.
+                System.Windows.Media.Imaging.BitmapImage image = new System.Windows.Media.Imaging.BitmapImage();
+
+                // Create source.
+                image.BeginInit();
+                image.UriSource = new Uri("Stair Lighting Driver/Graphics/Logo.png", UriKind.Absolute);
+                image.EndInit();
+                image1.Source = image;
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);            
+            }
+        }
+
+        private void button_stop_anim_1_Click(object sender, RoutedEventArgs e)
+        {
+            Send_ani(1);
+        }
+
+        private void button_stop_ani_2_Click(object sender, RoutedEventArgs e)
+        {
+            Send_ani(2);
+        }
+
+        #endregion 
+
+        #region "RadioButton_in"
+
+        private void radioButton_in1_on_Checked_1(object sender, RoutedEventArgs e)
+        {
+            radioButton_none_on.IsChecked = false;
+            radioButton_in2_on.IsChecked = false;
+            radioButton_in3_on.IsChecked = false;
+            radioButton_in4_on.IsChecked = false;
+        }
+
+        private void radioButton_in2_on_Checked(object sender, RoutedEventArgs e)
+        {
+            radioButton_none_on.IsChecked = false;
+            radioButton_in1_on.IsChecked = false;
+            radioButton_in3_on.IsChecked = false;
+            radioButton_in4_on.IsChecked = false;
+        }
+
+        private void radioButton_in3_on_Checked(object sender, RoutedEventArgs e)
+        {
+            radioButton_none_on.IsChecked = false;
+            radioButton_in1_on.IsChecked = false;
+            radioButton_in2_on.IsChecked = false;
+            radioButton_in4_on.IsChecked = false;
+        }
+
+        private void radioButton_none_on_Checked(object sender, RoutedEventArgs e)
+        {
+            radioButton_in1_on.IsChecked = false;
+            radioButton_in2_on.IsChecked = false;
+            radioButton_in3_on.IsChecked = false;
+            radioButton_in4_on.IsChecked = false;
+        }
+
+        private void radioButton_in4_on_Checked(object sender, RoutedEventArgs e)
+        {
+            radioButton_none_on.IsChecked = false;
+            radioButton_in1_on.IsChecked = false;
+            radioButton_in2_on.IsChecked = false;
+            radioButton_in3_on.IsChecked = false;
+        }
+
+        private void radioButton_in1_off_Checked(object sender, RoutedEventArgs e)
+        {
+            radioButton_none_off.IsChecked = false;
+            radioButton_in2_off.IsChecked = false;
+            radioButton_in3_off.IsChecked = false;
+            radioButton_in4_off.IsChecked = false;
+        }
+
+        private void radioButton_in2_off_Checked(object sender, RoutedEventArgs e)
+        {
+            radioButton_none_off.IsChecked = false;
+            radioButton_in1_off.IsChecked = false;
+            radioButton_in3_off.IsChecked = false;
+            radioButton_in4_off.IsChecked = false;
+        }
+
+        private void radioButton_in3_off_Checked(object sender, RoutedEventArgs e)
+        {
+            radioButton_none_off.IsChecked = false;
+            radioButton_in1_off.IsChecked = false;
+            radioButton_in2_off.IsChecked = false;
+            radioButton_in4_off.IsChecked = false;
+        }
+
+        private void radioButton_none_off_Checked(object sender, RoutedEventArgs e)
+        {
+            radioButton_in1_off.IsChecked = false;
+            radioButton_in2_off.IsChecked = false;
+            radioButton_in3_off.IsChecked = false;
+            radioButton_in4_off.IsChecked = false;
+        }
+
+        private void radioButton_in4_off_Checked(object sender, RoutedEventArgs e)
+        {
+            radioButton_none_off.IsChecked = false;
+            radioButton_in1_off.IsChecked = false;
+            radioButton_in2_off.IsChecked = false;
+            radioButton_in3_off.IsChecked = false;
+        }
+
+        #endregion
+
+        #region "Wpisywanie Czasów TextBox"
+
+        private void textBox_ani_1_time_1_TextChanged(object sender, TextChangedEventArgs e)
+        {
+            Set_one_size_text_box_in_array((int)(textBox_ani_1_time_1.Tag), AnimationTime_1); //Zmiana tablicy
+        }
+
+        private void textBox_ani_1_time_2_TextChanged(object sender, TextChangedEventArgs e)
+        {
+            Set_one_size_text_box_in_array((int)(textBox_ani_1_time_2.Tag), AnimationTime_1); //Zmiana tablicy
+        }
+
+        private void textBox_ani_1_time_3_TextChanged(object sender, TextChangedEventArgs e)
+        {
+            Set_one_size_text_box_in_array((int)(textBox_ani_1_time_3.Tag), AnimationTime_1); //Zmiana tablicy
+        }
+
+        private void textBox_ani_1_time_4_TextChanged(object sender, TextChangedEventArgs e)
+        {
+            Set_one_size_text_box_in_array((int)(textBox_ani_1_time_4.Tag), AnimationTime_1); //Zmiana tablicy
+        }
+
+        private void textBox_ani_1_time_5_TextChanged(object sender, TextChangedEventArgs e)
+        {
+            Set_one_size_text_box_in_array((int)(textBox_ani_1_time_5.Tag), AnimationTime_1); //Zmiana tablicy
+        }
+
+        private void textBox_ani_1_time_6_TextChanged(object sender, TextChangedEventArgs e)
+        {
+            Set_one_size_text_box_in_array((int)(textBox_ani_1_time_6.Tag), AnimationTime_1); //Zmiana tablicy
+        }
+
+        private void textBox_ani_1_time_8_TextChanged(object sender, TextChangedEventArgs e)
+        {
+            Set_one_size_text_box_in_array((int)(textBox_ani_1_time_8.Tag), AnimationTime_1); //Zmiana tablicy
+        }
+
+        private void textBox_ani_1_time_7_TextChanged(object sender, TextChangedEventArgs e)
+        {
+            Set_one_size_text_box_in_array((int)(textBox_ani_1_time_7.Tag), AnimationTime_1); //Zmiana tablicy
+        }
+
+        private void textBox_ani_1_time_9_TextChanged(object sender, TextChangedEventArgs e)
+        {
+            Set_one_size_text_box_in_array((int)(textBox_ani_1_time_9.Tag), AnimationTime_1); //Zmiana tablicy
+        }
+
+        private void textBox_ani_1_time_10_TextChanged(object sender, TextChangedEventArgs e)
+        {
+            Set_one_size_text_box_in_array((int)(textBox_ani_1_time_10.Tag), AnimationTime_1); //Zmiana tablicy
+        }
+
+        private void textBox_ani_1_time_11_TextChanged(object sender, TextChangedEventArgs e)
+        {
+            Set_one_size_text_box_in_array((int)(textBox_ani_1_time_11.Tag), AnimationTime_1); //Zmiana tablicy
+        }
+
+        private void textBox_ani_1_time_12_TextChanged(object sender, TextChangedEventArgs e)
+        {
+            Set_one_size_text_box_in_array((int)(textBox_ani_1_time_12.Tag), AnimationTime_1); //Zmiana tablicy
+        }
+
+        private void textBox_ani_1_time_13_TextChanged(object sender, TextChangedEventArgs e)
+        {
+            Set_one_size_text_box_in_array((int)(textBox_ani_1_time_13.Tag), AnimationTime_1); //Zmiana tablicy
+        }
+
+        private void textBox_ani_1_time_14_TextChanged(object sender, TextChangedEventArgs e)
+        {
+            Set_one_size_text_box_in_array((int)(textBox_ani_1_time_14.Tag), AnimationTime_1); //Zmiana tablicy
+        }
+
+        private void textBox_ani_1_time_15_TextChanged(object sender, TextChangedEventArgs e)
+        {
+            Set_one_size_text_box_in_array((int)(textBox_ani_1_time_15.Tag), AnimationTime_1); //Zmiana tablicy
+        }
+
+        private void textBox_ani_1_time_16_TextChanged(object sender, TextChangedEventArgs e)
+        {
+            Set_one_size_text_box_in_array((int)(textBox_ani_1_time_16.Tag), AnimationTime_1); //Zmiana tablicy
+        }
+
+        private void textBox_ani_1_time_17_TextChanged(object sender, TextChangedEventArgs e)
+        {
+            Set_one_size_text_box_in_array((int)(textBox_ani_1_time_17.Tag), AnimationTime_1); //Zmiana tablicy
+        }
+
+        private void textBox_ani_1_time_18_TextChanged(object sender, TextChangedEventArgs e)
+        {
+            Set_one_size_text_box_in_array((int)(textBox_ani_1_time_18.Tag), AnimationTime_1); //Zmiana tablicy
+        }
+
+        private void textBox_ani_1_time_19_TextChanged(object sender, TextChangedEventArgs e)
+        {
+            Set_one_size_text_box_in_array((int)(textBox_ani_1_time_19.Tag), AnimationTime_1); //Zmiana tablicy
+        }
+
+        private void textBox_ani_1_time_20_TextChanged(object sender, TextChangedEventArgs e)
+        {
+            Set_one_size_text_box_in_array((int)(textBox_ani_1_time_20.Tag), AnimationTime_1); //Zmiana tablicy
+        }
+
+        private void textBox_ani_2_time_1_TextChanged(object sender, TextChangedEventArgs e)
+        {
+            Set_one_size_text_box_in_array((int)(textBox_ani_2_time_1.Tag), AnimationTime_2); //Zmiana tablicy
+        }
+
+        private void textBox_ani_2_time_2_TextChanged(object sender, TextChangedEventArgs e)
+        {
+            Set_one_size_text_box_in_array((int)(textBox_ani_2_time_2.Tag), AnimationTime_2); //Zmiana tablicy
+        }
+
+        private void textBox_ani_2_time_3_TextChanged(object sender, TextChangedEventArgs e)
+        {
+            Set_one_size_text_box_in_array((int)(textBox_ani_2_time_3.Tag), AnimationTime_2); //Zmiana tablicy
+        }
+
+        private void textBox_ani_2_time_4_TextChanged(object sender, TextChangedEventArgs e)
+        {
+            Set_one_size_text_box_in_array((int)(textBox_ani_2_time_4.Tag), AnimationTime_2); //Zmiana tablicy
+        }
+
+        private void textBox_ani_2_time_5_TextChanged(object sender, TextChangedEventArgs e)
+        {
+            Set_one_size_text_box_in_array((int)(textBox_ani_2_time_5.Tag), AnimationTime_2); //Zmiana tablicy
+        }
+
+        private void textBox_ani_2_time_6_TextChanged(object sender, TextChangedEventArgs e)
+        {
+            Set_one_size_text_box_in_array((int)(textBox_ani_2_time_6.Tag), AnimationTime_2); //Zmiana tablicy
+        }
+
+        private void textBox_ani_2_time_7_TextChanged(object sender, TextChangedEventArgs e)
+        {
+            Set_one_size_text_box_in_array((int)(textBox_ani_2_time_7.Tag), AnimationTime_2); //Zmiana tablicy
+        }
+
+        private void textBox_ani_2_time_8_TextChanged(object sender, TextChangedEventArgs e)
+        {
+            Set_one_size_text_box_in_array((int)(textBox_ani_2_time_8.Tag), AnimationTime_2); //Zmiana tablicy
+        }
+
+        private void textBox_ani_2_time_9_TextChanged(object sender, TextChangedEventArgs e)
+        {
+            Set_one_size_text_box_in_array((int)(textBox_ani_2_time_9.Tag), AnimationTime_2); //Zmiana tablicy
+        }
+
+        private void textBox_ani_2_time_10_TextChanged(object sender, TextChangedEventArgs e)
+        {
+            Set_one_size_text_box_in_array((int)(textBox_ani_2_time_10.Tag), AnimationTime_2); //Zmiana tablicy
+        }
+
+        private void textBox_ani_2_time_11_TextChanged(object sender, TextChangedEventArgs e)
+        {
+            Set_one_size_text_box_in_array((int)(textBox_ani_2_time_11.Tag), AnimationTime_2); //Zmiana tablicy
+        }
+
+        private void textBox_ani_2_time_12_TextChanged(object sender, TextChangedEventArgs e)
+        {
+            Set_one_size_text_box_in_array((int)(textBox_ani_2_time_12.Tag), AnimationTime_2); //Zmiana tablicy
+        }
+
+        private void textBox_ani_2_time_13_TextChanged(object sender, TextChangedEventArgs e)
+        {
+            Set_one_size_text_box_in_array((int)(textBox_ani_2_time_13.Tag), AnimationTime_2); //Zmiana tablicy
+        }
+
+        private void textBox_ani_2_time_14_TextChanged(object sender, TextChangedEventArgs e)
+        {
+            Set_one_size_text_box_in_array((int)(textBox_ani_2_time_14.Tag), AnimationTime_2); //Zmiana tablicy
+        }
+
+        private void textBox_ani_2_time_15_TextChanged(object sender, TextChangedEventArgs e)
+        {
+            Set_one_size_text_box_in_array((int)(textBox_ani_2_time_15.Tag), AnimationTime_2); //Zmiana tablicy
+        }
+
+        private void textBox_ani_2_time_16_TextChanged(object sender, TextChangedEventArgs e)
+        {
+            Set_one_size_text_box_in_array((int)(textBox_ani_2_time_16.Tag), AnimationTime_2); //Zmiana tablicy
+        }
+
+        private void textBox_ani_2_time_17_TextChanged(object sender, TextChangedEventArgs e)
+        {
+            Set_one_size_text_box_in_array((int)(textBox_ani_2_time_17.Tag), AnimationTime_2); //Zmiana tablicy
+        }
+
+        private void textBox_ani_2_time_18_TextChanged(object sender, TextChangedEventArgs e)
+        {
+            Set_one_size_text_box_in_array((int)(textBox_ani_2_time_18.Tag), AnimationTime_2); //Zmiana tablicy
+        }
+
+        private void textBox_ani_2_time_19_TextChanged(object sender, TextChangedEventArgs e)
+        {
+            Set_one_size_text_box_in_array((int)(textBox_ani_2_time_19.Tag), AnimationTime_2); //Zmiana tablicy
+        }
+
+        private void textBox_ani_2_time_20_TextChanged(object sender, TextChangedEventArgs e)
+        {
+            Set_one_size_text_box_in_array((int)(textBox_ani_2_time_20.Tag), AnimationTime_2); //Zmiana tablicy
+        }
+
+        #endregion
+
+        #region "Wpisywanie kolorów TextBox"
+
+        private void textBox_ani_1_1_TextChanged(object sender, TextChangedEventArgs e)
+        {
+            Set_one_size_text_box_in_array((int)(textBox_ani_1_1.Tag), AnimationColors_1); //Zmiana tablicy
+        }
+
+        private void textBox_ani_1_2_TextChanged(object sender, TextChangedEventArgs e)
+        {
+            Set_one_size_text_box_in_array((int)(textBox_ani_1_2.Tag), AnimationColors_1); //Zmiana tablicy
+        }
+
+        private void textBox_ani_1_3_TextChanged(object sender, TextChangedEventArgs e)
+        {
+            Set_one_size_text_box_in_array((int)(textBox_ani_1_3.Tag), AnimationColors_1); //Zmiana tablicy
+        }
+
+        private void textBox_ani_1_4_TextChanged(object sender, TextChangedEventArgs e)
+        {
+            Set_one_size_text_box_in_array((int)(textBox_ani_1_4.Tag), AnimationColors_1); //Zmiana tablicy
+        }
+
+        private void textBox_ani_1_5_TextChanged(object sender, TextChangedEventArgs e)
+        {
+            Set_one_size_text_box_in_array((int)(textBox_ani_1_5.Tag), AnimationColors_1); //Zmiana tablicy
+        }
+
+        private void textBox_ani_1_6_TextChanged(object sender, TextChangedEventArgs e)
+        {
+            Set_one_size_text_box_in_array((int)(textBox_ani_1_6.Tag), AnimationColors_1); //Zmiana tablicy
+        }
+
+        private void textBox_ani_1_7_TextChanged(object sender, TextChangedEventArgs e)
+        {
+            Set_one_size_text_box_in_array((int)(textBox_ani_1_7.Tag), AnimationColors_1); //Zmiana tablicy
+        }
+
+        private void textBox_ani_1_8_TextChanged(object sender, TextChangedEventArgs e)
+        {
+            Set_one_size_text_box_in_array((int)(textBox_ani_1_8.Tag), AnimationColors_1); //Zmiana tablicy
+        }
+
+        private void textBox_ani_1_9_TextChanged(object sender, TextChangedEventArgs e)
+        {
+            Set_one_size_text_box_in_array((int)(textBox_ani_1_9.Tag), AnimationColors_1); //Zmiana tablicy
+        }
+
+        private void textBox_ani_1_10_TextChanged(object sender, TextChangedEventArgs e)
+        {
+            Set_one_size_text_box_in_array((int)(textBox_ani_1_10.Tag), AnimationColors_1); //Zmiana tablicy
+        }
+
+        private void textBox_ani_1_11_TextChanged(object sender, TextChangedEventArgs e)
+        {
+            Set_one_size_text_box_in_array((int)(textBox_ani_1_11.Tag), AnimationColors_1); //Zmiana tablicy
+        }
+
+        private void textBox_ani_1_12_TextChanged(object sender, TextChangedEventArgs e)
+        {
+            Set_one_size_text_box_in_array((int)(textBox_ani_1_12.Tag), AnimationColors_1); //Zmiana tablicy
+        }
+
+        private void textBox_ani_1_13_TextChanged(object sender, TextChangedEventArgs e)
+        {
+            Set_one_size_text_box_in_array((int)(textBox_ani_1_13.Tag), AnimationColors_1); //Zmiana tablicy
+        }
+
+        private void textBox_ani_1_14_TextChanged(object sender, TextChangedEventArgs e)
+        {
+            Set_one_size_text_box_in_array((int)(textBox_ani_1_14.Tag), AnimationColors_1); //Zmiana tablicy
+        }
+
+        private void textBox_ani_1_15_TextChanged(object sender, TextChangedEventArgs e)
+        {
+            Set_one_size_text_box_in_array((int)(textBox_ani_1_15.Tag), AnimationColors_1); //Zmiana tablicy
+        }
+
+        private void textBox_ani_1_16_TextChanged(object sender, TextChangedEventArgs e)
+        {
+            Set_one_size_text_box_in_array((int)(textBox_ani_1_16.Tag), AnimationColors_1); //Zmiana tablicy
+        }
+
+        private void textBox_ani_1_17_TextChanged(object sender, TextChangedEventArgs e)
+        {
+            Set_one_size_text_box_in_array((int)(textBox_ani_1_17.Tag), AnimationColors_1); //Zmiana tablicy
+        }
+
+        private void textBox_ani_1_18_TextChanged(object sender, TextChangedEventArgs e)
+        {
+            Set_one_size_text_box_in_array((int)(textBox_ani_1_18.Tag), AnimationColors_1); //Zmiana tablicy
+        }
+
+        private void textBox_ani_1_19_TextChanged(object sender, TextChangedEventArgs e)
+        {
+            Set_one_size_text_box_in_array((int)(textBox_ani_1_19.Tag), AnimationColors_1); //Zmiana tablicy
+        }
+
+        private void textBox_ani_1_20_TextChanged(object sender, TextChangedEventArgs e)
+        {
+            Set_one_size_text_box_in_array((int)(textBox_ani_1_20.Tag), AnimationColors_1); //Zmiana tablicy
+        }
+
+        private void textBox_ani_2_1_TextChanged(object sender, TextChangedEventArgs e)
+        {
+            Set_one_size_text_box_in_array((int)(textBox_ani_2_1.Tag), AnimationColors_2); //Zmiana tablicy
+        }
+
+        private void textBox_ani_2_2_TextChanged(object sender, TextChangedEventArgs e)
+        {
+            Set_one_size_text_box_in_array((int)(textBox_ani_2_2.Tag), AnimationColors_2); //Zmiana tablicy
+        }
+
+        private void textBox_ani_2_3_TextChanged(object sender, TextChangedEventArgs e)
+        {
+            Set_one_size_text_box_in_array((int)(textBox_ani_2_3.Tag), AnimationColors_2); //Zmiana tablicy
+        }
+
+        private void textBox_ani_2_4_TextChanged(object sender, TextChangedEventArgs e)
+        {
+            Set_one_size_text_box_in_array((int)(textBox_ani_2_4.Tag), AnimationColors_2); //Zmiana tablicy
+        }
+
+        private void textBox_ani_2_5_TextChanged(object sender, TextChangedEventArgs e)
+        {
+            Set_one_size_text_box_in_array((int)(textBox_ani_2_5.Tag), AnimationColors_2); //Zmiana tablicy
+        }
+
+        private void textBox_ani_2_6_TextChanged(object sender, TextChangedEventArgs e)
+        {
+            Set_one_size_text_box_in_array((int)(textBox_ani_2_6.Tag), AnimationColors_2); //Zmiana tablicy
+        }
+
+        private void textBox_ani_2_7_TextChanged(object sender, TextChangedEventArgs e)
+        {
+            Set_one_size_text_box_in_array((int)(textBox_ani_2_7.Tag), AnimationColors_2); //Zmiana tablicy
+        }
+
+        private void textBox_ani_2_8_TextChanged(object sender, TextChangedEventArgs e)
+        {
+            Set_one_size_text_box_in_array((int)(textBox_ani_2_8.Tag), AnimationColors_2); //Zmiana tablicy
+        }
+
+        private void textBox_ani_2_9_TextChanged(object sender, TextChangedEventArgs e)
+        {
+            Set_one_size_text_box_in_array((int)(textBox_ani_2_9.Tag), AnimationColors_2); //Zmiana tablicy
+        }
+
+        private void textBox_ani_2_10_TextChanged(object sender, TextChangedEventArgs e)
+        {
+            Set_one_size_text_box_in_array((int)(textBox_ani_2_10.Tag), AnimationColors_2); //Zmiana tablicy
+        }
+
+        private void textBox_ani_2_11_TextChanged(object sender, TextChangedEventArgs e)
+        {
+            Set_one_size_text_box_in_array((int)(textBox_ani_2_11.Tag), AnimationColors_2); //Zmiana tablicy
+        }
+
+        private void textBox_ani_2_12_TextChanged(object sender, TextChangedEventArgs e)
+        {
+            Set_one_size_text_box_in_array((int)(textBox_ani_2_12.Tag), AnimationColors_2); //Zmiana tablicy
+        }
+
+        private void textBox_ani_2_13_TextChanged(object sender, TextChangedEventArgs e)
+        {
+            Set_one_size_text_box_in_array((int)(textBox_ani_2_13.Tag), AnimationColors_2); //Zmiana tablicy
+        }
+
+        private void textBox_ani_2_14_TextChanged(object sender, TextChangedEventArgs e)
+        {
+            Set_one_size_text_box_in_array((int)(textBox_ani_2_14.Tag), AnimationColors_2); //Zmiana tablicy
+        }
+
+        private void textBox_ani_2_15_TextChanged(object sender, TextChangedEventArgs e)
+        {
+            Set_one_size_text_box_in_array((int)(textBox_ani_2_15.Tag), AnimationColors_2); //Zmiana tablicy
+        }
+
+        private void textBox_ani_2_16_TextChanged(object sender, TextChangedEventArgs e)
+        {
+            Set_one_size_text_box_in_array((int)(textBox_ani_2_16.Tag), AnimationColors_2); //Zmiana tablicy
+        }
+
+        private void textBox_ani_2_17_TextChanged(object sender, TextChangedEventArgs e)
+        {
+            Set_one_size_text_box_in_array((int)(textBox_ani_2_17.Tag), AnimationColors_2); //Zmiana tablicy
+        }
+
+        private void textBox_ani_2_18_TextChanged(object sender, TextChangedEventArgs e)
+        {
+            Set_one_size_text_box_in_array((int)(textBox_ani_2_18.Tag), AnimationColors_2); //Zmiana tablicy
+        }
+
+        private void textBox_ani_2_19_TextChanged(object sender, TextChangedEventArgs e)
+        {
+            Set_one_size_text_box_in_array((int)(textBox_ani_2_19.Tag), AnimationColors_2); //Zmiana tablicy
+        }
+
+        private void textBox_ani_2_20_TextChanged(object sender, TextChangedEventArgs e)
+        {
+            Set_one_size_text_box_in_array((int)(textBox_ani_2_20.Tag), AnimationColors_2); //Zmiana tablicy
+        }
+
+        #endregion
+
+        #region "CheckBox Aktywacji animacji - Pokaż animację na schodach"
+
+        private void checkBox_ani_1_anime_1_Checked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_1_anime_1.IsChecked = true;
+            AnimationStairLighting[0] = 1;
+            ShowAnime_TextBox(AnimationStairLighting);
+        }
+
+        private void checkBox_ani_1_anime_1_Unchecked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_1_anime_1.IsChecked = false;
+            AnimationStairLighting[0] = 0;
+            ShowAnime_TextBox(AnimationStairLighting);
+        }
+
+        private void checkBox_ani_1_anime_2_Checked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_1_anime_2.IsChecked = true;
+            AnimationStairLighting[1] = 1;
+            ShowAnime_TextBox(AnimationStairLighting);
+        }
+
+        private void checkBox_ani_1_anime_2_Unchecked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_1_anime_2.IsChecked = false;
+            AnimationStairLighting[1] = 0;
+            ShowAnime_TextBox(AnimationStairLighting);
+        }
+
+        private void checkBox_ani_1_anime_3_Checked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_1_anime_3.IsChecked = true;
+            AnimationStairLighting[2] = 1;
+            ShowAnime_TextBox(AnimationStairLighting);
+        }
+
+        private void checkBox_ani_1_anime_3_Unchecked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_1_anime_3.IsChecked = false;
+            AnimationStairLighting[2] = 0;
+            ShowAnime_TextBox(AnimationStairLighting);
+        }
+
+        private void checkBox_ani_1_anime_4_Checked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_1_anime_4.IsChecked = true;
+            AnimationStairLighting[3] = 1;
+            ShowAnime_TextBox(AnimationStairLighting);
+        }
+
+        private void checkBox_ani_1_anime_4_Unchecked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_1_anime_4.IsChecked = false;
+            AnimationStairLighting[3] = 0;
+            ShowAnime_TextBox(AnimationStairLighting);
+        }
+
+        private void checkBox_ani_1_anime_5_Checked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_1_anime_5.IsChecked = true;
+            AnimationStairLighting[4] = 1;
+            ShowAnime_TextBox(AnimationStairLighting);
+        }
+
+        private void checkBox_ani_1_anime_5_Unchecked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_1_anime_5.IsChecked = false;
+            AnimationStairLighting[4] = 0;
+            ShowAnime_TextBox(AnimationStairLighting);
+        }
+
+        private void checkBox_ani_1_anime_6_Checked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_1_anime_6.IsChecked = true;
+            AnimationStairLighting[5] = 1;
+            ShowAnime_TextBox(AnimationStairLighting);
+        }
+
+        private void checkBox_ani_1_anime_6_Unchecked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_1_anime_6.IsChecked = false;
+            AnimationStairLighting[5] = 0;
+            ShowAnime_TextBox(AnimationStairLighting);
+        }
+
+        private void checkBox_ani_1_anime_7_Checked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_1_anime_7.IsChecked = true;
+            AnimationStairLighting[6] = 1;
+            ShowAnime_TextBox(AnimationStairLighting);
+        }
+
+        private void checkBox_ani_1_anime_7_Unchecked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_1_anime_7.IsChecked = false;
+            AnimationStairLighting[6] = 0;
+            ShowAnime_TextBox(AnimationStairLighting);
+        }
+
+        private void checkBox_ani_1_anime_8_Checked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_1_anime_8.IsChecked = true;
+            AnimationStairLighting[7] = 1;
+            ShowAnime_TextBox(AnimationStairLighting);
+        }
+
+        private void checkBox_ani_1_anime_8_Unchecked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_1_anime_8.IsChecked = false;
+            AnimationStairLighting[7] = 0;
+            ShowAnime_TextBox(AnimationStairLighting);
+        }
+
+        private void checkBox_ani_1_anime_9_Checked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_1_anime_9.IsChecked = true;
+            AnimationStairLighting[8] = 1;
+            ShowAnime_TextBox(AnimationStairLighting);
+        }
+
+        private void checkBox_ani_1_anime_9_Unchecked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_1_anime_9.IsChecked = false;
+            AnimationStairLighting[8] = 0;
+            ShowAnime_TextBox(AnimationStairLighting);
+        }
+
+        private void checkBox_ani_1_anime_10_Checked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_1_anime_10.IsChecked = true;
+            AnimationStairLighting[9] = 1;
+            ShowAnime_TextBox(AnimationStairLighting);
+        }
+
+        private void checkBox_ani_1_anime_10_Unchecked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_1_anime_10.IsChecked = false;
+            AnimationStairLighting[9] = 0;
+            ShowAnime_TextBox(AnimationStairLighting);
+        }
+
+        private void checkBox_ani_1_anime_11_Checked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_1_anime_11.IsChecked = true;
+            AnimationStairLighting[10] = 1;
+            ShowAnime_TextBox(AnimationStairLighting);
+        }
+
+        private void checkBox_ani_1_anime_11_Unchecked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_1_anime_11.IsChecked = false;
+            AnimationStairLighting[10] = 0;
+            ShowAnime_TextBox(AnimationStairLighting);
+        }
+
+        private void checkBox_ani_1_anime_12_Checked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_1_anime_12.IsChecked = true;
+            AnimationStairLighting[11] = 1;
+            ShowAnime_TextBox(AnimationStairLighting);
+        }
+
+        private void checkBox_ani_1_anime_12_Unchecked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_1_anime_12.IsChecked = false;
+            AnimationStairLighting[11] = 0;
+            ShowAnime_TextBox(AnimationStairLighting);
+        }
+
+        private void checkBox_ani_1_anime_13_Checked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_1_anime_13.IsChecked = true;
+            AnimationStairLighting[12] = 1;
+            ShowAnime_TextBox(AnimationStairLighting);
+        }
+
+        private void checkBox_ani_1_anime_13_Unchecked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_1_anime_13.IsChecked = false;
+            AnimationStairLighting[12] = 0;
+            ShowAnime_TextBox(AnimationStairLighting);
+        }
+
+        private void checkBox_ani_1_anime_14_Checked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_1_anime_14.IsChecked = true;
+            AnimationStairLighting[13] = 1;
+            ShowAnime_TextBox(AnimationStairLighting);
+        }
+
+        private void checkBox_ani_1_anime_14_Unchecked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_1_anime_14.IsChecked = false;
+            AnimationStairLighting[13] = 0;
+            ShowAnime_TextBox(AnimationStairLighting);
+        }
+
+        private void checkBox_ani_1_anime_15_Checked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_1_anime_15.IsChecked = true;
+            AnimationStairLighting[14] = 1;
+            ShowAnime_TextBox(AnimationStairLighting);
+        }
+
+        private void checkBox_ani_1_anime_15_Unchecked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_1_anime_15.IsChecked = false;
+            AnimationStairLighting[14] = 0;
+            ShowAnime_TextBox(AnimationStairLighting);
+        }
+
+        private void checkBox_ani_1_anime_16_Checked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_1_anime_16.IsChecked = true;
+            AnimationStairLighting[15] = 1;
+            ShowAnime_TextBox(AnimationStairLighting);
+        }
+
+        private void checkBox_ani_1_anime_16_Unchecked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_1_anime_16.IsChecked = false;
+            AnimationStairLighting[15] = 0;
+            ShowAnime_TextBox(AnimationStairLighting);
+        }
+
+        private void checkBox_ani_1_anime_17_Checked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_1_anime_17.IsChecked = true;
+            AnimationStairLighting[16] = 1;
+            ShowAnime_TextBox(AnimationStairLighting);
+        }
+
+        private void checkBox_ani_1_anime_17_Unchecked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_1_anime_17.IsChecked = false;
+            AnimationStairLighting[16] = 0;
+            ShowAnime_TextBox(AnimationStairLighting);
+        }
+
+        private void checkBox_ani_1_anime_18_Checked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_1_anime_18.IsChecked = true;
+            AnimationStairLighting[17] = 1;
+            ShowAnime_TextBox(AnimationStairLighting);
+        }
+
+        private void checkBox_ani_1_anime_18_Unchecked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_1_anime_18.IsChecked = false;
+            AnimationStairLighting[17] = 0;
+            ShowAnime_TextBox(AnimationStairLighting);
+        }
+
+        private void checkBox_ani_1_anime_19_Checked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_1_anime_19.IsChecked = true;
+            AnimationStairLighting[18] = 1;
+            ShowAnime_TextBox(AnimationStairLighting);
+        }
+
+        private void checkBox_ani_1_anime_19_Unchecked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_1_anime_19.IsChecked = false;
+            AnimationStairLighting[18] = 0;
+            ShowAnime_TextBox(AnimationStairLighting);
+        }
+
+        private void checkBox_ani_1_anime_20_Checked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_1_anime_20.IsChecked = true;
+            AnimationStairLighting[19] = 1;
+            ShowAnime_TextBox(AnimationStairLighting);
+        }
+
+        private void checkBox_ani_1_anime_20_Unchecked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_1_anime_20.IsChecked = false;
+            AnimationStairLighting[19] = 0;
+            ShowAnime_TextBox(AnimationStairLighting);
+        }
+
+        private void checkBox_ani_2_anime_1_Checked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_2_anime_1.IsChecked = true;
+            AnimationStairLighting_2[0] = 1;
+            ShowAnime_TextBox_2(AnimationStairLighting_2);
+        }
+
+        private void checkBox_ani_2_anime_1_Unchecked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_2_anime_1.IsChecked = false;
+            AnimationStairLighting_2[0] = 0;
+            ShowAnime_TextBox_2(AnimationStairLighting_2);
+        }
+
+        private void checkBox_ani_2_anime_2_Checked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_2_anime_2.IsChecked = true;
+            AnimationStairLighting_2[1] = 1;
+            ShowAnime_TextBox_2(AnimationStairLighting_2);
+        }
+
+        private void checkBox_ani_2_anime_2_Unchecked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_2_anime_2.IsChecked = false;
+            AnimationStairLighting_2[1] = 0;
+            ShowAnime_TextBox_2(AnimationStairLighting_2);
+        }
+
+        private void checkBox_ani_2_anime_3_Checked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_2_anime_3.IsChecked = true;
+            AnimationStairLighting_2[2] = 1;
+            ShowAnime_TextBox_2(AnimationStairLighting_2);
+        }
+
+        private void checkBox_ani_2_anime_3_Unchecked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_2_anime_3.IsChecked = false;
+            AnimationStairLighting_2[2] = 0;
+            ShowAnime_TextBox_2(AnimationStairLighting_2);
+        }
+
+        private void checkBox_ani_2_anime_4_Checked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_2_anime_4.IsChecked = true;
+            AnimationStairLighting_2[3] = 1;
+            ShowAnime_TextBox_2(AnimationStairLighting_2);
+        }
+
+        private void checkBox_ani_2_anime_4_Unchecked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_2_anime_4.IsChecked = false;
+            AnimationStairLighting_2[3] = 0;
+            ShowAnime_TextBox_2(AnimationStairLighting_2);
+        }
+
+        private void checkBox_ani_2_anime_5_Checked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_2_anime_5.IsChecked = true;
+            AnimationStairLighting_2[4] = 1;
+            ShowAnime_TextBox_2(AnimationStairLighting_2);
+        }
+
+        private void checkBox_ani_2_anime_5_Unchecked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_2_anime_5.IsChecked = false;
+            AnimationStairLighting_2[4] = 0;
+            ShowAnime_TextBox_2(AnimationStairLighting_2);
+        }
+
+        private void checkBox_ani_2_anime_6_Checked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_2_anime_6.IsChecked = true;
+            AnimationStairLighting_2[5] = 1;
+            ShowAnime_TextBox_2(AnimationStairLighting_2);
+        }
+
+        private void checkBox_ani_2_anime_6_Unchecked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_2_anime_6.IsChecked = false;
+            AnimationStairLighting_2[5] = 0;
+            ShowAnime_TextBox_2(AnimationStairLighting_2);
+        }
+
+        private void checkBox_ani_2_anime_7_Checked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_2_anime_7.IsChecked = true;
+            AnimationStairLighting_2[6] = 1;
+            ShowAnime_TextBox_2(AnimationStairLighting_2);
+        }
+
+        private void checkBox_ani_2_anime_7_Unchecked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_2_anime_7.IsChecked = false;
+            AnimationStairLighting_2[6] = 0;
+            ShowAnime_TextBox_2(AnimationStairLighting_2);
+        }
+
+        private void checkBox_ani_2_anime_8_Checked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_2_anime_8.IsChecked = true;
+            AnimationStairLighting_2[7] = 1;
+            ShowAnime_TextBox_2(AnimationStairLighting_2);
+        }
+
+        private void checkBox_ani_2_anime_8_Unchecked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_2_anime_8.IsChecked = false;
+            AnimationStairLighting_2[7] = 0;
+            ShowAnime_TextBox_2(AnimationStairLighting_2);
+        }
+
+        private void checkBox_ani_2_anime_9_Checked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_2_anime_9.IsChecked = true;
+            AnimationStairLighting_2[8] = 1;
+            ShowAnime_TextBox_2(AnimationStairLighting_2);
+        }
+
+        private void checkBox_ani_2_anime_9_Unchecked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_2_anime_9.IsChecked = false;
+            AnimationStairLighting_2[8] = 0;
+            ShowAnime_TextBox_2(AnimationStairLighting_2);
+        }
+
+        private void checkBox_ani_2_anime_10_Checked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_2_anime_10.IsChecked = true;
+            AnimationStairLighting_2[9] = 1;
+            ShowAnime_TextBox_2(AnimationStairLighting_2);
+        }
+
+        private void checkBox_ani_2_anime_10_Unchecked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_2_anime_10.IsChecked = false;
+            AnimationStairLighting_2[9] = 0;
+            ShowAnime_TextBox_2(AnimationStairLighting_2);
+        }
+
+        private void checkBox_ani_2_anime_11_Checked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_2_anime_11.IsChecked = true;
+            AnimationStairLighting_2[10] = 1;
+            ShowAnime_TextBox_2(AnimationStairLighting_2);
+        }
+
+        private void checkBox_ani_2_anime_11_Unchecked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_2_anime_11.IsChecked = false;
+            AnimationStairLighting_2[10] = 0;
+            ShowAnime_TextBox_2(AnimationStairLighting_2);
+        }
+
+        private void checkBox_ani_2_anime_12_Checked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_2_anime_12.IsChecked = true;
+            AnimationStairLighting_2[11] = 1;
+            ShowAnime_TextBox_2(AnimationStairLighting_2);
+        }
+
+        private void checkBox_ani_2_anime_12_Unchecked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_2_anime_12.IsChecked = false;
+            AnimationStairLighting_2[11] = 0;
+            ShowAnime_TextBox_2(AnimationStairLighting_2);
+        }
+
+        private void checkBox_ani_2_anime_13_Checked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_2_anime_13.IsChecked = true;
+            AnimationStairLighting_2[12] = 1;
+            ShowAnime_TextBox_2(AnimationStairLighting_2);
+        }
+
+        private void checkBox_ani_2_anime_13_Unchecked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_2_anime_13.IsChecked = false;
+            AnimationStairLighting_2[12] = 0;
+            ShowAnime_TextBox_2(AnimationStairLighting_2);
+        }
+
+        private void checkBox_ani_2_anime_14_Checked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_2_anime_14.IsChecked = true;
+            AnimationStairLighting_2[13] = 1;
+            ShowAnime_TextBox_2(AnimationStairLighting_2);
+        }
+
+        private void checkBox_ani_2_anime_14_Unchecked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_2_anime_14.IsChecked = false;
+            AnimationStairLighting_2[13] = 0;
+            ShowAnime_TextBox_2(AnimationStairLighting_2);
+        }
+
+        private void checkBox_ani_2_anime_15_Checked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_2_anime_15.IsChecked = true;
+            AnimationStairLighting_2[14] = 1;
+            ShowAnime_TextBox_2(AnimationStairLighting_2);
+        }
+
+        private void checkBox_ani_2_anime_15_Unchecked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_2_anime_15.IsChecked = false;
+            AnimationStairLighting_2[14] = 0;
+            ShowAnime_TextBox_2(AnimationStairLighting_2);
+        }
+
+        private void checkBox_ani_2_anime_16_Checked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_2_anime_16.IsChecked = true;
+            AnimationStairLighting_2[15] = 1;
+            ShowAnime_TextBox_2(AnimationStairLighting_2);
+        }
+
+        private void checkBox_ani_2_anime_16_Unchecked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_2_anime_16.IsChecked = false;
+            AnimationStairLighting_2[15] = 0;
+            ShowAnime_TextBox_2(AnimationStairLighting_2);
+        }
+
+        private void checkBox_ani_2_anime_17_Checked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_2_anime_17.IsChecked = true;
+            AnimationStairLighting_2[16] = 1;
+            ShowAnime_TextBox_2(AnimationStairLighting_2);
+        }
+
+        private void checkBox_ani_2_anime_17_Unchecked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_2_anime_17.IsChecked = false;
+            AnimationStairLighting_2[16] = 0;
+            ShowAnime_TextBox_2(AnimationStairLighting_2);
+        }
+
+        private void checkBox_ani_2_anime_18_Checked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_2_anime_18.IsChecked = true;
+            AnimationStairLighting_2[17] = 1;
+            ShowAnime_TextBox_2(AnimationStairLighting_2);
+        }
+
+        private void checkBox_ani_2_anime_18_Unchecked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_2_anime_18.IsChecked = false;
+            AnimationStairLighting_2[17] = 0;
+            ShowAnime_TextBox_2(AnimationStairLighting_2);
+        }
+
+        private void checkBox_ani_2_anime_19_Checked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_2_anime_19.IsChecked = true;
+            AnimationStairLighting_2[18] = 1;
+            ShowAnime_TextBox_2(AnimationStairLighting_2);
+        }
+
+        private void checkBox_ani_2_anime_19_Unchecked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_2_anime_19.IsChecked = false;
+            AnimationStairLighting_2[18] = 0;
+            ShowAnime_TextBox_2(AnimationStairLighting_2);
+        }
+
+        private void checkBox_ani_2_anime_20_Checked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_2_anime_20.IsChecked = true;
+            AnimationStairLighting_2[19] = 1;
+            ShowAnime_TextBox_2(AnimationStairLighting_2);
+        }
+
+        private void checkBox_ani_2_anime_20_Unchecked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_2_anime_20.IsChecked = false;
+            AnimationStairLighting_2[19] = 0;
+            ShowAnime_TextBox_2(AnimationStairLighting_2);
+        }
+        #endregion
+
+        #region "CheckBox Aktywacji animacji - Pokazuj cały wygląd schodów"
+        
+       
+        //********** Animacja 1 **********
+
+        private void checkBox_ani_1_off_1_Checked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_1_off_1.IsChecked = true;
+            AnimationStairCheckBox[0] = 1;
+            ShowAnime_CheckBox(AnimationStairCheckBox);
+        }
+
+        private void checkBox_ani_1_off_1_Unchecked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_1_off_1.IsChecked = false;
+            AnimationStairCheckBox[0] = 0;
+            ShowAnime_CheckBox(AnimationStairCheckBox);
+        }
+
+        private void checkBox_ani_1_off_2_Checked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_1_off_2.IsChecked = true;
+            AnimationStairCheckBox[1] = 1;
+            ShowAnime_CheckBox(AnimationStairCheckBox);
+        }
+
+        private void checkBox_ani_1_off_2_Unchecked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_1_off_2.IsChecked = false;
+            AnimationStairCheckBox[1] = 0;
+            ShowAnime_CheckBox(AnimationStairCheckBox);
+        }
+
+        private void checkBox_ani_1_off_3_Checked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_1_off_3.IsChecked = true;
+            AnimationStairCheckBox[2] = 1;
+            ShowAnime_CheckBox(AnimationStairCheckBox);
+        }
+
+        private void checkBox_ani_1_off_3_Unchecked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_1_off_3.IsChecked = false;
+            AnimationStairCheckBox[2] = 0;
+            ShowAnime_CheckBox(AnimationStairCheckBox);
+        }
+
+        private void checkBox_ani_1_off_4_Checked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_1_off_4.IsChecked = true;
+            AnimationStairCheckBox[3] = 1;
+            ShowAnime_CheckBox(AnimationStairCheckBox);
+        }
+
+        private void checkBox_ani_1_off_4_Unchecked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_1_off_4.IsChecked = false;
+            AnimationStairCheckBox[3] = 0;
+            ShowAnime_CheckBox(AnimationStairCheckBox);
+        }
+
+        private void checkBox_ani_1_off_5_Checked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_1_off_5.IsChecked = true;
+            AnimationStairCheckBox[4] = 1;
+            ShowAnime_CheckBox(AnimationStairCheckBox);
+        }
+
+        private void checkBox_ani_1_off_5_Unchecked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_1_off_5.IsChecked = false;
+            AnimationStairCheckBox[4] = 0;
+            ShowAnime_CheckBox(AnimationStairCheckBox);
+        }
+
+        private void checkBox_ani_1_off_6_Checked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_1_off_6.IsChecked = true;
+            AnimationStairCheckBox[5] = 1;
+            ShowAnime_CheckBox(AnimationStairCheckBox);
+        }
+
+        private void checkBox_ani_1_off_6_Unchecked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_1_off_6.IsChecked = false;
+            AnimationStairCheckBox[5] = 0;
+            ShowAnime_CheckBox(AnimationStairCheckBox);
+        }
+
+        private void checkBox_ani_1_off_7_Checked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_1_off_7.IsChecked = true;
+            AnimationStairCheckBox[6] = 1;
+            ShowAnime_CheckBox(AnimationStairCheckBox);
+        }
+
+        private void checkBox_ani_1_off_7_Unchecked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_1_off_7.IsChecked = false;
+            AnimationStairCheckBox[6] = 0;
+            ShowAnime_CheckBox(AnimationStairCheckBox);
+        }
+
+        private void checkBox_ani_1_off_8_Checked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_1_off_8.IsChecked = true;
+            AnimationStairCheckBox[7] = 1;
+            ShowAnime_CheckBox(AnimationStairCheckBox);
+        }
+
+        private void checkBox_ani_1_off_8_Unchecked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_1_off_8.IsChecked = false;
+            AnimationStairCheckBox[7] = 0;
+            ShowAnime_CheckBox(AnimationStairCheckBox);
+        }
+
+        private void checkBox_ani_1_off_9_Checked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_1_off_9.IsChecked = true;
+            AnimationStairCheckBox[8] = 1;
+            ShowAnime_CheckBox(AnimationStairCheckBox);
+        }
+
+        private void checkBox_ani_1_off_9_Unchecked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_1_off_9.IsChecked = false;
+            AnimationStairCheckBox[8] = 0;
+            ShowAnime_CheckBox(AnimationStairCheckBox);
+        }
+
+        private void checkBox_ani_1_off_10_Checked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_1_off_10.IsChecked = true;
+            AnimationStairCheckBox[9] = 1;
+            ShowAnime_CheckBox(AnimationStairCheckBox);
+        }
+
+        private void checkBox_ani_1_off_10_Unchecked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_1_off_10.IsChecked = false;
+            AnimationStairCheckBox[9] = 0;
+            ShowAnime_CheckBox(AnimationStairCheckBox);
+        }
+
+        private void checkBox_ani_1_off_11_Checked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_1_off_11.IsChecked = true;
+            AnimationStairCheckBox[10] = 1;
+            ShowAnime_CheckBox(AnimationStairCheckBox);
+        }
+
+        private void checkBox_ani_1_off_11_Unchecked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_1_off_11.IsChecked = false;
+            AnimationStairCheckBox[10] = 0;
+            ShowAnime_CheckBox(AnimationStairCheckBox);
+        }
+        
+        private void checkBox_ani_1_off_12_Checked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_1_off_12.IsChecked = true;
+            AnimationStairCheckBox[11] = 1;
+            ShowAnime_CheckBox(AnimationStairCheckBox);
+        }
+
+        private void checkBox_ani_1_off_12_Unchecked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_1_off_12.IsChecked = false;
+            AnimationStairCheckBox[11] = 0;
+            ShowAnime_CheckBox(AnimationStairCheckBox);
+        }
+
+        private void checkBox_ani_1_off_13_Checked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_1_off_13.IsChecked = true;
+            AnimationStairCheckBox[12] = 1;
+            ShowAnime_CheckBox(AnimationStairCheckBox);
+        }
+
+        private void checkBox_ani_1_off_13_Unchecked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_1_off_13.IsChecked = false;
+            AnimationStairCheckBox[12] = 0;
+            ShowAnime_CheckBox(AnimationStairCheckBox);
+        }
+
+        private void checkBox_ani_1_off_14_Checked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_1_off_14.IsChecked = true;
+            AnimationStairCheckBox[13] = 1;
+            ShowAnime_CheckBox(AnimationStairCheckBox);
+        }
+
+        private void checkBox_ani_1_off_14_Unchecked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_1_off_14.IsChecked = false;
+            AnimationStairCheckBox[13] = 0;
+            ShowAnime_CheckBox(AnimationStairCheckBox);
+        }
+
+        private void checkBox_ani_1_off_15_Checked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_1_off_15.IsChecked = true;
+            AnimationStairCheckBox[14] = 1;
+            ShowAnime_CheckBox(AnimationStairCheckBox);
+        }
+
+        private void checkBox_ani_1_off_15_Unchecked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_1_off_15.IsChecked = false;
+            AnimationStairCheckBox[14] = 0;
+            ShowAnime_CheckBox(AnimationStairCheckBox);
+        }
+
+        private void checkBox_ani_1_off_16_Checked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_1_off_16.IsChecked = true;
+            AnimationStairCheckBox[15] = 1;
+            ShowAnime_CheckBox(AnimationStairCheckBox);
+        }
+
+        private void checkBox_ani_1_off_16_Unchecked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_1_off_16.IsChecked = false;
+            AnimationStairCheckBox[15] = 0;
+            ShowAnime_CheckBox(AnimationStairCheckBox);
+        }
+
+        private void checkBox_ani_1_off_17_Checked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_1_off_17.IsChecked = true;
+            AnimationStairCheckBox[16] = 1;
+            ShowAnime_CheckBox(AnimationStairCheckBox);
+        }
+
+        private void checkBox_ani_1_off_17_Unchecked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_1_off_17.IsChecked = false;
+            AnimationStairCheckBox[16] = 0;
+            ShowAnime_CheckBox(AnimationStairCheckBox);
+        }
+
+
+        private void checkBox_ani_1_off_18_Checked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_1_off_18.IsChecked = true;
+            AnimationStairCheckBox[17] = 1;
+            ShowAnime_CheckBox(AnimationStairCheckBox);
+        }
+
+        private void checkBox_ani_1_off_18_Unchecked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_1_off_18.IsChecked = false;
+            AnimationStairCheckBox[17] = 0;
+            ShowAnime_CheckBox(AnimationStairCheckBox);
+        }
+
+        private void checkBox_ani_1_off_19_Checked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_1_off_19.IsChecked = true;
+            AnimationStairCheckBox[18] = 1;
+            ShowAnime_CheckBox(AnimationStairCheckBox);
+        }
+
+        private void checkBox_ani_1_off_19_Unchecked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_1_off_19.IsChecked = false;
+            AnimationStairCheckBox[18] = 0;
+            ShowAnime_CheckBox(AnimationStairCheckBox);
+        }
+
+        private void checkBox_ani_1_off_20_Checked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_1_off_20.IsChecked = true;
+            AnimationStairCheckBox[19] = 1;
+            ShowAnime_CheckBox(AnimationStairCheckBox);
+        }
+
+        private void checkBox_ani_1_off_20_Unchecked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_1_off_20.IsChecked = false;
+            AnimationStairCheckBox[19] = 0;
+            ShowAnime_CheckBox(AnimationStairCheckBox);
+        }
+
+        //********** Animacja 2 **********
+        private void checkBox_ani_2_off_1_Checked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_2_off_1.IsChecked = true;
+            AnimationStairCheckBox_2[0] = 1;
+            ShowAnime_CheckBox_2(AnimationStairCheckBox_2);
+        }
+
+        private void checkBox_ani_2_off_1_Unchecked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_2_off_1.IsChecked = false;
+            AnimationStairCheckBox_2[0] = 0;
+            ShowAnime_CheckBox_2(AnimationStairCheckBox_2);
+        }
+
+        private void checkBox_ani_2_off_2_Checked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_2_off_2.IsChecked = true;
+            AnimationStairCheckBox_2[1] = 1;
+            ShowAnime_CheckBox_2(AnimationStairCheckBox_2);
+        }
+
+        private void checkBox_ani_2_off_2_Unchecked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_2_off_2.IsChecked = false;
+            AnimationStairCheckBox_2[1] = 0;
+            ShowAnime_CheckBox_2(AnimationStairCheckBox_2);
+        }
+
+        private void checkBox_ani_2_off_3_Checked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_2_off_3.IsChecked = true;
+            AnimationStairCheckBox_2[2] = 1;
+            ShowAnime_CheckBox_2(AnimationStairCheckBox_2);
+        }
+
+        private void checkBox_ani_2_off_3_Unchecked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_2_off_3.IsChecked = false;
+            AnimationStairCheckBox_2[2] = 0;
+            ShowAnime_CheckBox_2(AnimationStairCheckBox_2);
+        }
+
+        private void checkBox_ani_2_off_4_Checked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_2_off_4.IsChecked = true;
+            AnimationStairCheckBox_2[3] = 1;
+            ShowAnime_CheckBox_2(AnimationStairCheckBox_2);
+        }
+
+        private void checkBox_ani_2_off_4_Unchecked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_2_off_4.IsChecked = false;
+            AnimationStairCheckBox_2[3] = 0;
+            ShowAnime_CheckBox_2(AnimationStairCheckBox_2);
+        }
+
+        private void checkBox_ani_2_off_5_Checked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_2_off_5.IsChecked = true;
+            AnimationStairCheckBox_2[4] = 1;
+            ShowAnime_CheckBox_2(AnimationStairCheckBox_2);
+        }
+
+        private void checkBox_ani_2_off_5_Unchecked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_2_off_5.IsChecked = false;
+            AnimationStairCheckBox_2[4] = 0;
+            ShowAnime_CheckBox_2(AnimationStairCheckBox_2);
+        }
+
+        private void checkBox_ani_2_off_6_Checked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_2_off_6.IsChecked = true;
+            AnimationStairCheckBox_2[5] = 1;
+            ShowAnime_CheckBox_2(AnimationStairCheckBox_2);
+        }
+
+        private void checkBox_ani_2_off_6_Unchecked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_2_off_6.IsChecked = false;
+            AnimationStairCheckBox_2[5] = 0;
+            ShowAnime_CheckBox_2(AnimationStairCheckBox_2);
+        }
+
+        private void checkBox_ani_2_off_7_Checked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_2_off_7.IsChecked = true;
+            AnimationStairCheckBox_2[6] = 1;
+            ShowAnime_CheckBox_2(AnimationStairCheckBox_2);
+        }
+
+        private void checkBox_ani_2_off_7_Unchecked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_2_off_7.IsChecked = false;
+            AnimationStairCheckBox_2[6] = 0;
+            ShowAnime_CheckBox_2(AnimationStairCheckBox_2);
+        }
+
+        private void checkBox_ani_2_off_8_Checked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_2_off_8.IsChecked = true;
+            AnimationStairCheckBox_2[7] = 1;
+            ShowAnime_CheckBox_2(AnimationStairCheckBox_2);
+        }
+
+        private void checkBox_ani_2_off_8_Unchecked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_2_off_8.IsChecked = false;
+            AnimationStairCheckBox_2[7] = 0;
+            ShowAnime_CheckBox_2(AnimationStairCheckBox_2);
+        }
+
+        private void checkBox_ani_2_off_9_Checked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_2_off_9.IsChecked = true;
+            AnimationStairCheckBox_2[8] = 1;
+            ShowAnime_CheckBox_2(AnimationStairCheckBox_2);
+        }
+
+        private void checkBox_ani_2_off_9_Unchecked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_2_off_9.IsChecked = false;
+            AnimationStairCheckBox_2[8] = 0;
+            ShowAnime_CheckBox_2(AnimationStairCheckBox_2);
+        }
+
+        private void checkBox_ani_2_off_10_Checked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_2_off_10.IsChecked = true;
+            AnimationStairCheckBox_2[9] = 1;
+            ShowAnime_CheckBox_2(AnimationStairCheckBox_2);
+        }
+
+        private void checkBox_ani_2_off_10_Unchecked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_2_off_10.IsChecked = false;
+            AnimationStairCheckBox_2[9] = 0;
+            ShowAnime_CheckBox_2(AnimationStairCheckBox_2);
+        }
+
+        private void checkBox_ani_2_off_11_Checked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_2_off_11.IsChecked = true;
+            AnimationStairCheckBox_2[10] = 1;
+            ShowAnime_CheckBox_2(AnimationStairCheckBox_2);
+        }
+
+        private void checkBox_ani_2_off_11_Unchecked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_2_off_11.IsChecked = false;
+            AnimationStairCheckBox_2[10] = 0;
+            ShowAnime_CheckBox_2(AnimationStairCheckBox_2);
+        }
+
+        private void checkBox_ani_2_off_12_Checked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_2_off_12.IsChecked = true;
+            AnimationStairCheckBox_2[11] = 1;
+            ShowAnime_CheckBox_2(AnimationStairCheckBox_2);
+        }
+
+        private void checkBox_ani_2_off_12_Unchecked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_2_off_12.IsChecked = false;
+            AnimationStairCheckBox_2[11] = 0;
+            ShowAnime_CheckBox_2(AnimationStairCheckBox_2);
+        }
+
+        private void checkBox_ani_2_off_13_Checked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_2_off_13.IsChecked = true;
+            AnimationStairCheckBox_2[12] = 1;
+            ShowAnime_CheckBox_2(AnimationStairCheckBox_2);
+        }
+
+        private void checkBox_ani_2_off_13_Unchecked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_2_off_13.IsChecked = false;
+            AnimationStairCheckBox_2[12] = 0;
+            ShowAnime_CheckBox_2(AnimationStairCheckBox_2);
+        }
+
+        private void checkBox_ani_2_off_14_Checked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_2_off_14.IsChecked = true;
+            AnimationStairCheckBox_2[13] = 1;
+            ShowAnime_CheckBox_2(AnimationStairCheckBox_2);
+        }
+
+        private void checkBox_ani_2_off_14_Unchecked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_2_off_14.IsChecked = false;
+            AnimationStairCheckBox_2[13] = 0;
+            ShowAnime_CheckBox_2(AnimationStairCheckBox_2);
+        }
+
+        private void checkBox_ani_2_off_15_Checked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_2_off_15.IsChecked = true;
+            AnimationStairCheckBox_2[14] = 1;
+            ShowAnime_CheckBox_2(AnimationStairCheckBox_2);
+        }
+
+        private void checkBox_ani_2_off_15_Unchecked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_2_off_15.IsChecked = false;
+            AnimationStairCheckBox_2[14] = 0;
+            ShowAnime_CheckBox_2(AnimationStairCheckBox_2);
+        }
+
+        private void checkBox_ani_2_off_16_Checked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_2_off_16.IsChecked = true;
+            AnimationStairCheckBox_2[15] = 1;
+            ShowAnime_CheckBox_2(AnimationStairCheckBox_2);
+        }
+
+        private void checkBox_ani_2_off_16_Unchecked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_2_off_16.IsChecked = false;
+            AnimationStairCheckBox_2[15] = 0;
+            ShowAnime_CheckBox_2(AnimationStairCheckBox_2);
+        }
+
+        private void checkBox_ani_2_off_17_Checked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_2_off_17.IsChecked = true;
+            AnimationStairCheckBox_2[16] = 1;
+            ShowAnime_CheckBox_2(AnimationStairCheckBox_2);
+        }
+
+        private void checkBox_ani_2_off_17_Unchecked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_2_off_17.IsChecked = false;
+            AnimationStairCheckBox_2[16] = 0;
+            ShowAnime_CheckBox_2(AnimationStairCheckBox_2);
+        }
+
+
+        private void checkBox_ani_2_off_18_Checked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_2_off_18.IsChecked = true;
+            AnimationStairCheckBox_2[17] = 1;
+            ShowAnime_CheckBox_2(AnimationStairCheckBox_2);
+        }
+
+        private void checkBox_ani_2_off_18_Unchecked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_2_off_18.IsChecked = false;
+            AnimationStairCheckBox_2[17] = 0;
+            ShowAnime_CheckBox_2(AnimationStairCheckBox_2);
+        }
+
+        private void checkBox_ani_2_off_19_Checked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_2_off_19.IsChecked = true;
+            AnimationStairCheckBox_2[18] = 1;
+            ShowAnime_CheckBox_2(AnimationStairCheckBox_2);
+        }
+
+        private void checkBox_ani_2_off_19_Unchecked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_2_off_19.IsChecked = false;
+            AnimationStairCheckBox_2[18] = 0;
+            ShowAnime_CheckBox_2(AnimationStairCheckBox_2);
+        }
+
+        private void checkBox_ani_2_off_20_Checked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_2_off_20.IsChecked = true;
+            AnimationStairCheckBox_2[19] = 1;
+            ShowAnime_CheckBox_2(AnimationStairCheckBox_2);
+        }
+
+        private void checkBox_ani_2_off_20_Unchecked(object sender, RoutedEventArgs e)
+        {
+            checkBox_ani_2_off_20.IsChecked = false;
+            AnimationStairCheckBox_2[19] = 0;
+            ShowAnime_CheckBox_2(AnimationStairCheckBox_2);
+        }
+
+        #endregion
+
+        #region "Wyjścia"
+        private void slider_out_2_ValueChanged(object sender, RoutedPropertyChangedEventArgs<double> e)
+        {
+            label_wyp_con_2.Content = "= " + ((int)(slider_out_2.Value)).ToString();
+        }
+
+        private void slider_out_3_ValueChanged(object sender, RoutedPropertyChangedEventArgs<double> e)
+        {
+            label_wyp_con_3.Content = "= " + ((int)(slider_out_3.Value)).ToString();
+        }
+
+        private void slider_out_4_ValueChanged(object sender, RoutedPropertyChangedEventArgs<double> e)
+        {
+            label_wyp_con_4.Content = "= " + ((int)(slider_out_4.Value)).ToString();
+        }
+
+        private void slider_out_5_ValueChanged(object sender, RoutedPropertyChangedEventArgs<double> e)
+        {
+            label_wyp_con_5.Content = "= " + ((int)(slider_out_5.Value)).ToString();
+        }
+
+        private void slider_out_6_ValueChanged(object sender, RoutedPropertyChangedEventArgs<double> e)
+        {
+            label_wyp_con_6.Content = "= " + ((int)(slider_out_6.Value)).ToString();
+        }
+
+        private void slider_out_7_ValueChanged(object sender, RoutedPropertyChangedEventArgs<double> e)
+        {
+            label_wyp_con_7.Content = "= " + ((int)(slider_out_7.Value)).ToString();
+        }
+
+        private void slider_out_8_ValueChanged(object sender, RoutedPropertyChangedEventArgs<double> e)
+        {
+            label_wyp_con_8.Content = "= " + ((int)(slider_out_8.Value)).ToString();
+        }
+
+        private void slider_out_9_ValueChanged(object sender, RoutedPropertyChangedEventArgs<double> e)
+        {
+            label_wyp_con_9.Content = "= " + ((int)(slider_out_9.Value)).ToString();
+        }
+
+        private void slider_out_10_ValueChanged(object sender, RoutedPropertyChangedEventArgs<double> e)
+        {
+            label_wyp_con_10.Content = "= " + ((int)(slider_out_10.Value)).ToString();
+        }
+
+        private void slider_out_11_ValueChanged(object sender, RoutedPropertyChangedEventArgs<double> e)
+        {
+            label_wyp_con_11.Content = "= " + ((int)(slider_out_11.Value)).ToString();
+        }
+
+        private void slider_out_12_ValueChanged(object sender, RoutedPropertyChangedEventArgs<double> e)
+        {
+            label_wyp_con_12.Content = "= " + ((int)(slider_out_12.Value)).ToString();
+        }
+
+        private void slider_out_13_ValueChanged(object sender, RoutedPropertyChangedEventArgs<double> e)
+        {
+            label_wyp_con_13.Content = "= " + ((int)(slider_out_13.Value)).ToString();
+        }
+
+        private void slider_out_14_ValueChanged(object sender, RoutedPropertyChangedEventArgs<double> e)
+        {
+            label_wyp_con_14.Content = "= " + ((int)(slider_out_14.Value)).ToString();
+        }
+
+        private void slider_out_15_ValueChanged(object sender, RoutedPropertyChangedEventArgs<double> e)
+        {
+            label_wyp_con_15.Content = "= " + ((int)(slider_out_15.Value)).ToString();
+        }
+
+        private void slider_out_16_ValueChanged(object sender, RoutedPropertyChangedEventArgs<double> e)
+        {
+            label_wyp_con_16.Content = "= " + ((int)(slider_out_16.Value)).ToString();
+        }
+
+        private void slider_out_17_ValueChanged(object sender, RoutedPropertyChangedEventArgs<double> e)
+        {
+            label_wyp_con_17.Content = "= " + ((int)(slider_out_17.Value)).ToString();
+        }
+
+        private void slider_out_18_ValueChanged(object sender, RoutedPropertyChangedEventArgs<double> e)
+        {
+            label_wyp_con_18.Content = "= " + ((int)(slider_out_18.Value)).ToString();
+        }
+
+        private void slider_out_19_ValueChanged(object sender, RoutedPropertyChangedEventArgs<double> e)
+        {
+            label_wyp_con_19.Content = "= " + ((int)(slider_out_19.Value)).ToString();
+        }
+
+        private void slider_out_20_ValueChanged(object sender, RoutedPropertyChangedEventArgs<double> e)
+        {
+            label_wyp_con_20.Content = "= " + ((int)(slider_out_20.Value)).ToString();
+        }
+        #endregion 
+
+        private void TextBox_ilosc_schodow_TextChanged(object sender, TextChangedEventArgs e)
+        {
+            try
+            {
+                if (TextBox_ilosc_schodow.Text != "")
+                {
+                    int i = int.Parse(TextBox_ilosc_schodow.Text.ToString());
+
+                    if ((i > 20) || (i < 1))
+                    {
+                        MessageBox.Show("Ustaw liczbę stopni od 1 do 20.");
+                    }                
+                }
+            }
+            catch
+            {
+                MessageBox.Show("Błąd!");
+            }        
+        }
+            
+        private void button_read_file_Click(object sender, RoutedEventArgs e)
+        {
+            Read_file_txt();
+        }
+
+        private void button_save_file_Click(object sender, RoutedEventArgs e)
+        {
+            Save_file_txt();
+        }
+
+        private void button_fast_all_on_Click(object sender, RoutedEventArgs e)
+        {
+            SelectCommand = "#ALLON&1C";
+            Send_read();
+        }
+
+        private void button_fast_all_off_Click(object sender, RoutedEventArgs e)
+        {
+            SelectCommand = "#ALLOFF&1C";
+            Send_read();
+        }
+
+        private void button_exit_all_Click(object sender, RoutedEventArgs e)
+        {
+            SelectCommand = "#BACKT&1C";
+            Send_read();
+        }
+
+        private void button_save_stair_Click(object sender, RoutedEventArgs e)
+        {
+            String Ilosc_schodow = TextBox_ilosc_schodow.Text.ToString();
+            int IL_sch;
+
+            if (!int.TryParse(Ilosc_schodow, out IL_sch) || (IL_sch > 20) || (IL_sch < 1))
+            {
+                MessageBox.Show("Ustaw liczbę stopni od 1 do 20.");
+            }
+            else
+            {
+                SelectCommand = "#OUTS" + Ilosc_schodow + "&1C";
+                Send_read();
+            }
+        }
+
+        private void button_load_Click(object sender, RoutedEventArgs e)
+        {
+            SelectCommand = "#LOAD&1C";
+            Send_read();
+        }
+
+        private void button_save_inputs_settings_Click(object sender, RoutedEventArgs e)
+        {
+            String Inputs_Settings = "FFFFFF";
+
+            if (radioButton_in1_on.IsChecked == true) Inputs_Settings = "1FFFFF";
+            if (radioButton_in2_on.IsChecked == true) Inputs_Settings = "2FFFFF";
+            if (radioButton_in3_on.IsChecked == true) Inputs_Settings = "3FFFFF";
+            if (radioButton_in4_on.IsChecked == true) Inputs_Settings = "4FFFFF";
+
+            if (radioButton_in1_off.IsChecked == true) Inputs_Settings += "1F";
+            if (radioButton_in2_off.IsChecked == true) Inputs_Settings += "2F";
+            if (radioButton_in3_off.IsChecked == true) Inputs_Settings += "3F";
+            if (radioButton_in4_off.IsChecked == true) Inputs_Settings += "4F";
+
+            SelectCommand = "#DRSEN" + Inputs_Settings + "&1C";
+            Send_read();
+        }
+      
+        private void button_set_reset_Click(object sender, RoutedEventArgs e)
+        {
+            SelectCommand = "#RESET&1C";
+            Send_read();
+        }
+
+        private void button1_Click(object sender, RoutedEventArgs e)
+        {
+            OpenPort();                      
+        }
+    
+        private void button_send_data_Click(object sender, RoutedEventArgs e)
+        {
+        }
+
+        private void button_save_out_1_Click(object sender, RoutedEventArgs e)
+        {
+            Save_outputs();
+        }
+ 
+        private void button_save_ani_1_Click(object sender, RoutedEventArgs e)
+        {
+            SelectCommand = "#PARASAVE" + "1"+ Save_settings_animation(1) + "&1C";
+            Send_read();
+        }
+
+        private void button_save_ani_2_Click(object sender, RoutedEventArgs e)
+        {
+            SelectCommand = "#PARASAVE" + "2" + Save_settings_animation(2) + "&1C";
+            Send_read();
+        }
+
+        #region "Funkcje"
+        private void Window_Loaded(object sender, RoutedEventArgs e)
+        {
+            Find_port();
+            Read_file_txt();
+
+            for (int i = 0; i < OUTse.Length; i++)
+            {
+                OUTse[i] = 0;
+            }
+            try
+            {
+                // Create image.
+                System.Windows.Media.Imaging.BitmapImage image = new System.Windows.Media.Imaging.BitmapImage();
+
+                // Create source.
+                image.BeginInit();
+                image.UriSource = new Uri("Stair Lighting Driver/Graphics/Logo.png", UriKind.Absolute);
+                image.EndInit();
+                image1.Source = image;
+            }
+            catch
+            {
+            }
+        }
+
+        #endregion
+
+
+
+        private void button_start_anim_1_Click(object sender, RoutedEventArgs e)
+        {
+            Send_ani(1);
+        }
+
+        #region "Układ okna"
+
+        internal RichTextBox Commdata = new RichTextBox();
+        internal TabControl tabControl1 = new TabControl();
+        internal TabItem tabItem6 = new TabItem();
+        internal GroupBox groupBox1 = new GroupBox();
+        internal ListBox list_port_names = new ListBox();
+        internal Button button_open_port = new Button();
+        internal Button button_send_data = new Button();
+        internal GroupBox groupBox11 = new GroupBox();
+        internal Label label2 = new Label();
+        internal GroupBox groupBox12 = new GroupBox();
+        internal TextBox SerialData = new TextBox();
+        internal System.Windows.Controls.Image image1 = new System.Windows.Controls.Image();
+        internal TabItem tabItem4 = new TabItem();
+        internal GroupBox groupBox3 = new GroupBox();
+        internal RadioButton radioButton_in1_on = new RadioButton();
+        internal RadioButton radioButton_in2_on = new RadioButton();
+        internal RadioButton radioButton_in3_on = new RadioButton();
+        internal RadioButton radioButton_none_on = new RadioButton();
+        internal RadioButton radioButton_in4_on = new RadioButton();
+        internal GroupBox groupBox4 = new GroupBox();
+        internal RadioButton radioButton_in1_off = new RadioButton();
+        internal RadioButton radioButton_in2_off = new RadioButton();
+        internal RadioButton radioButton_in3_off = new RadioButton();
+        internal RadioButton radioButton_none_off = new RadioButton();
+        internal RadioButton radioButton_in4_off = new RadioButton();
+        internal Button button_save_inputs_settings = new Button();
+
+        internal TabItem tabItem1 = new TabItem();
+        internal TextBox textBox_ani_1_time_1 = new TextBox();
+        internal TextBox textBox_ani_1_1 = new TextBox();
+        internal TextBox textBox_ani_1_time_2 = new TextBox();
+        internal TextBox textBox_ani_1_2 = new TextBox();
+        internal TextBox textBox_ani_1_time_3 = new TextBox();
+        internal TextBox textBox_ani_1_3 = new TextBox();
+        internal TextBox textBox_ani_1_time_4 = new TextBox();
+        internal TextBox textBox_ani_1_4 = new TextBox();
+        internal TextBox textBox_ani_1_time_5 = new TextBox();
+        internal TextBox textBox_ani_1_5 = new TextBox();
+        internal TextBox textBox_ani_1_time_6 = new TextBox();
+        internal TextBox textBox_ani_1_6 = new TextBox();
+        internal TextBox textBox_ani_1_time_7 = new TextBox();
+        internal TextBox textBox_ani_1_7 = new TextBox();
+        internal TextBox textBox_ani_1_time_8 = new TextBox();
+        internal TextBox textBox_ani_1_8 = new TextBox();
+        internal TextBox textBox_ani_1_time_9 = new TextBox();
+        internal TextBox textBox_ani_1_9 = new TextBox();
+        internal TextBox textBox_ani_1_time_10 = new TextBox();
+        internal TextBox textBox_ani_1_10 = new TextBox();
+        internal TextBox textBox_ani_1_time_11 = new TextBox();
+        internal TextBox textBox_ani_1_11 = new TextBox();
+        internal TextBox textBox_ani_1_time_12 = new TextBox();
+        internal TextBox textBox_ani_1_12 = new TextBox();
+        internal TextBox textBox_ani_1_time_13 = new TextBox();
+        internal TextBox textBox_ani_1_13 = new TextBox();
+        internal TextBox textBox_ani_1_time_14 = new TextBox();
+        internal TextBox textBox_ani_1_14 = new TextBox();
+        internal TextBox textBox_ani_1_time_15 = new TextBox();
+        internal TextBox textBox_ani_1_15 = new TextBox();
+        internal TextBox textBox_ani_1_time_16 = new TextBox();
+        internal TextBox textBox_ani_1_16 = new TextBox();
+        internal TextBox textBox_ani_1_time_17 = new TextBox();
+        internal TextBox textBox_ani_1_17 = new TextBox();
+        internal TextBox textBox_ani_1_time_18 = new TextBox();
+        internal TextBox textBox_ani_1_18 = new TextBox();
+        internal TextBox textBox_ani_1_time_19 = new TextBox();
+        internal TextBox textBox_ani_1_19 = new TextBox();
+        internal TextBox textBox_ani_1_time_20 = new TextBox();
+        internal TextBox textBox_ani_1_20 = new TextBox();
+        internal CheckBox checkBox_ani_1_anime_1 = new CheckBox();
+        internal CheckBox checkBox_ani_1_anime_2 = new CheckBox();
+        internal CheckBox checkBox_ani_1_anime_3 = new CheckBox();
+        internal CheckBox checkBox_ani_1_anime_4 = new CheckBox();
+        internal CheckBox checkBox_ani_1_anime_5 = new CheckBox();
+        internal CheckBox checkBox_ani_1_anime_6 = new CheckBox();
+        internal CheckBox checkBox_ani_1_anime_7 = new CheckBox();
+        internal CheckBox checkBox_ani_1_anime_8 = new CheckBox();
+        internal CheckBox checkBox_ani_1_anime_9 = new CheckBox();
+        internal CheckBox checkBox_ani_1_anime_10 = new CheckBox();
+        internal CheckBox checkBox_ani_1_anime_11 = new CheckBox();
+        internal CheckBox checkBox_ani_1_anime_12 = new CheckBox();
+        internal CheckBox checkBox_ani_1_anime_13 = new CheckBox();
+        internal CheckBox checkBox_ani_1_anime_14 = new CheckBox();
+        internal CheckBox checkBox_ani_1_anime_15 = new CheckBox();
+        internal CheckBox checkBox_ani_1_anime_16 = new CheckBox();
+        internal CheckBox checkBox_ani_1_anime_17 = new CheckBox();
+        internal CheckBox checkBox_ani_1_anime_18 = new CheckBox();
+        internal CheckBox checkBox_ani_1_anime_19 = new CheckBox();
+        internal CheckBox checkBox_ani_1_anime_20 = new CheckBox();
+        internal GroupBox groupBox_typ_animacji_1 = new GroupBox();
+        internal RadioButton radioButton_exit_type_all_fast_ani_1 = new RadioButton();
+        internal RadioButton radioButton_exit_type_all_slow_ani_1 = new RadioButton();
+        internal RadioButton radioButton_exit_type_sequence_normal_ani_1 = new RadioButton();
+        internal RadioButton radioButton_exit_type_sequence_invert_ani_1 = new RadioButton();
+        internal Button button_start_anim_1 = new Button();
+        internal Button button_stop_anim_1 = new Button();
+        internal GroupBox groupBox6 = new GroupBox();
+        internal TextBox textBox_ani_1_delay = new TextBox();
+        internal Button button_save_ani_1 = new Button();
+        internal Label label7 = new Label();
+        internal CheckBox checkBox_ani_1_off_1 = new CheckBox();
+        internal CheckBox checkBox_ani_1_off_2 = new CheckBox();
+        internal CheckBox checkBox_ani_1_off_3 = new CheckBox();
+        internal CheckBox checkBox_ani_1_off_4 = new CheckBox();
+        internal CheckBox checkBox_ani_1_off_5 = new CheckBox();
+        internal CheckBox checkBox_ani_1_off_6 = new CheckBox();
+        internal CheckBox checkBox_ani_1_off_7 = new CheckBox();
+        internal CheckBox checkBox_ani_1_off_8 = new CheckBox();
+        internal CheckBox checkBox_ani_1_off_9 = new CheckBox();
+        internal CheckBox checkBox_ani_1_off_10 = new CheckBox();
+        internal CheckBox checkBox_ani_1_off_11 = new CheckBox();
+        internal CheckBox checkBox_ani_1_off_12 = new CheckBox();
+        internal CheckBox checkBox_ani_1_off_13 = new CheckBox();
+        internal CheckBox checkBox_ani_1_off_14 = new CheckBox();
+        internal CheckBox checkBox_ani_1_off_15 = new CheckBox();
+        internal CheckBox checkBox_ani_1_off_16 = new CheckBox();
+        internal CheckBox checkBox_ani_1_off_17 = new CheckBox();
+        internal CheckBox checkBox_ani_1_off_18 = new CheckBox();
+        internal CheckBox checkBox_ani_1_off_19 = new CheckBox();
+        internal CheckBox checkBox_ani_1_off_20 = new CheckBox();
+        internal ComboBox comboBox_anime1_type = new ComboBox();
+
+        internal TabItem tabItem2 = new TabItem();
+        internal TextBox textBox_ani_2_time_1 = new TextBox();
+        internal TextBox textBox_ani_2_1 = new TextBox();
+        internal TextBox textBox_ani_2_time_2 = new TextBox();
+        internal TextBox textBox_ani_2_2 = new TextBox();
+        internal TextBox textBox_ani_2_time_3 = new TextBox();
+        internal TextBox textBox_ani_2_3 = new TextBox();
+        internal TextBox textBox_ani_2_time_4 = new TextBox();
+        internal TextBox textBox_ani_2_4 = new TextBox();
+        internal TextBox textBox_ani_2_time_5 = new TextBox();
+        internal TextBox textBox_ani_2_5 = new TextBox();
+        internal TextBox textBox_ani_2_time_6 = new TextBox();
+        internal TextBox textBox_ani_2_6 = new TextBox();
+        internal TextBox textBox_ani_2_time_7 = new TextBox();
+        internal TextBox textBox_ani_2_7 = new TextBox();
+        internal TextBox textBox_ani_2_time_8 = new TextBox();
+        internal TextBox textBox_ani_2_8 = new TextBox();
+        internal TextBox textBox_ani_2_time_9 = new TextBox();
+        internal TextBox textBox_ani_2_9 = new TextBox();
+        internal TextBox textBox_ani_2_time_10 = new TextBox();
+        internal TextBox textBox_ani_2_10 = new TextBox();
+        internal TextBox textBox_ani_2_time_11 = new TextBox();
+        internal TextBox textBox_ani_2_11 = new TextBox();
+        internal TextBox textBox_ani_2_time_12 = new TextBox();
+        internal TextBox textBox_ani_2_12 = new TextBox();
+        internal TextBox textBox_ani_2_time_13 = new TextBox();
+        internal TextBox textBox_ani_2_13 = new TextBox();
+        internal TextBox textBox_ani_2_time_14 = new TextBox();
+        internal TextBox textBox_ani_2_14 = new TextBox();
+        internal TextBox textBox_ani_2_time_15 = new TextBox();
+        internal TextBox textBox_ani_2_15 = new TextBox();
+        internal TextBox textBox_ani_2_time_16 = new TextBox();
+        internal TextBox textBox_ani_2_16 = new TextBox();
+        internal TextBox textBox_ani_2_time_17 = new TextBox();
+        internal TextBox textBox_ani_2_17 = new TextBox();
+        internal TextBox textBox_ani_2_time_18 = new TextBox();
+        internal TextBox textBox_ani_2_18 = new TextBox();
+        internal TextBox textBox_ani_2_time_19 = new TextBox();
+        internal TextBox textBox_ani_2_19 = new TextBox();
+        internal TextBox textBox_ani_2_time_20 = new TextBox();
+        internal TextBox textBox_ani_2_20 = new TextBox();
+        internal CheckBox checkBox_ani_2_anime_1 = new CheckBox();
+        internal CheckBox checkBox_ani_2_anime_2 = new CheckBox();
+        internal CheckBox checkBox_ani_2_anime_3 = new CheckBox();
+        internal CheckBox checkBox_ani_2_anime_4 = new CheckBox();
+        internal CheckBox checkBox_ani_2_anime_5 = new CheckBox();
+        internal CheckBox checkBox_ani_2_anime_6 = new CheckBox();
+        internal CheckBox checkBox_ani_2_anime_7 = new CheckBox();
+        internal CheckBox checkBox_ani_2_anime_8 = new CheckBox();
+        internal CheckBox checkBox_ani_2_anime_9 = new CheckBox();
+        internal CheckBox checkBox_ani_2_anime_10 = new CheckBox();
+        internal CheckBox checkBox_ani_2_anime_11 = new CheckBox();
+        internal CheckBox checkBox_ani_2_anime_12 = new CheckBox();
+        internal CheckBox checkBox_ani_2_anime_13 = new CheckBox();
+        internal CheckBox checkBox_ani_2_anime_14 = new CheckBox();
+        internal CheckBox checkBox_ani_2_anime_15 = new CheckBox();
+        internal CheckBox checkBox_ani_2_anime_16 = new CheckBox();
+        internal CheckBox checkBox_ani_2_anime_17 = new CheckBox();
+        internal CheckBox checkBox_ani_2_anime_18 = new CheckBox();
+        internal CheckBox checkBox_ani_2_anime_19 = new CheckBox();
+        internal CheckBox checkBox_ani_2_anime_20 = new CheckBox();
+        internal GroupBox groupBox_typ_animacji_2 = new GroupBox();
+        internal RadioButton radioButton_exit_type_all_fast_ani_2 = new RadioButton();
+        internal RadioButton radioButton_exit_type_all_slow_ani_2 = new RadioButton();
+        internal RadioButton radioButton_exit_type_sequence_normal_ani_2 = new RadioButton();
+        internal RadioButton radioButton_exit_type_sequence_invert_ani_2 = new RadioButton();
+        internal Button button_start_ani_2 = new Button();
+        internal Button button_stop_ani_2 = new Button();
+        internal GroupBox groupBox8 = new GroupBox();
+        internal TextBox textBox_ani_2_delay = new TextBox();
+        internal Button button_save_ani_2 = new Button();
+        internal Label label7_Copy = new Label();
+        internal CheckBox checkBox_ani_2_off_1 = new CheckBox();
+        internal CheckBox checkBox_ani_2_off_2 = new CheckBox();
+        internal CheckBox checkBox_ani_2_off_3 = new CheckBox();
+        internal CheckBox checkBox_ani_2_off_4 = new CheckBox();
+        internal CheckBox checkBox_ani_2_off_5 = new CheckBox();
+        internal CheckBox checkBox_ani_2_off_6 = new CheckBox();
+        internal CheckBox checkBox_ani_2_off_7 = new CheckBox();
+        internal CheckBox checkBox_ani_2_off_8 = new CheckBox();
+        internal CheckBox checkBox_ani_2_off_9 = new CheckBox();
+        internal CheckBox checkBox_ani_2_off_10 = new CheckBox();
+        internal CheckBox checkBox_ani_2_off_11 = new CheckBox();
+        internal CheckBox checkBox_ani_2_off_12 = new CheckBox();
+        internal CheckBox checkBox_ani_2_off_13 = new CheckBox();
+        internal CheckBox checkBox_ani_2_off_14 = new CheckBox();
+        internal CheckBox checkBox_ani_2_off_15 = new CheckBox();
+        internal CheckBox checkBox_ani_2_off_16 = new CheckBox();
+        internal CheckBox checkBox_ani_2_off_17 = new CheckBox();
+        internal CheckBox checkBox_ani_2_off_18 = new CheckBox();
+        internal CheckBox checkBox_ani_2_off_19 = new CheckBox();
+        internal CheckBox checkBox_ani_2_off_20 = new CheckBox();
+        internal ComboBox comboBox_anime2_type = new ComboBox();
+
+        internal TabItem tabItem3 = new TabItem();
+        internal Slider slider_out_1 = new Slider();
+        internal Label label3 = new Label();
+        internal Label label_wyp_con_1 = new Label();
+        internal Slider slider_out_2 = new Slider();
+        internal Label label4 = new Label();
+        internal Label label_wyp_con_2 = new Label();
+        internal Slider slider_out_3 = new Slider();
+        internal Label label6 = new Label();
+        internal Label label_wyp_con_3 = new Label();
+        internal Slider slider_out_4 = new Slider();
+        internal Label label8 = new Label();
+        internal Label label_wyp_con_4 = new Label();
+        internal Slider slider_out_5 = new Slider();
+        internal Label label10 = new Label();
+        internal Label label_wyp_con_5 = new Label();
+        internal Slider slider_out_6 = new Slider();
+        internal Label label12 = new Label();
+        internal Label label_wyp_con_6 = new Label();
+        internal Slider slider_out_7 = new Slider();
+        internal Label label14 = new Label();
+        internal Label label_wyp_con_7 = new Label();
+        internal Slider slider_out_8 = new Slider();
+        internal Label label16 = new Label();
+        internal Label label_wyp_con_8 = new Label();
+        internal Slider slider_out_9 = new Slider();
+        internal Label label18 = new Label();
+        internal Label label_wyp_con_9 = new Label();
+        internal Slider slider_out_10 = new Slider();
+        internal Label label20 = new Label();
+        internal Label label_wyp_con_10 = new Label();
+        internal Button button_save_out_1 = new Button();
+        internal Slider slider_out_11 = new Slider();
+        internal Label label5 = new Label();
+        internal Label label_wyp_con_11 = new Label();
+        internal Slider slider_out_12 = new Slider();
+        internal Label label9 = new Label();
+        internal Label label_wyp_con_12 = new Label();
+        internal Slider slider_out_13 = new Slider();
+        internal Label label13 = new Label();
+        internal Label label_wyp_con_13 = new Label();
+        internal Slider slider_out_14 = new Slider();
+        internal Label label17 = new Label();
+        internal Label label_wyp_con_14 = new Label();
+        internal Slider slider_out_15 = new Slider();
+        internal Label label21 = new Label();
+        internal Label label_wyp_con_15 = new Label();
+        internal Slider slider_out_16 = new Slider();
+        internal Label label23 = new Label();
+        internal Label label_wyp_con_16 = new Label();
+        internal Slider slider_out_17 = new Slider();
+        internal Label label25 = new Label();
+        internal Label label_wyp_con_17 = new Label();
+        internal Slider slider_out_18 = new Slider();
+        internal Label label27 = new Label();
+        internal Label label_wyp_con_18 = new Label();
+        internal Slider slider_out_19 = new Slider();
+        internal Label label29 = new Label();
+        internal Label label_wyp_con_19 = new Label();
+        internal Slider slider_out_20 = new Slider();
+        internal Label label31 = new Label();
+        internal Label label_wyp_con_20 = new Label();
+
+        internal TabItem tabItem5 = new TabItem();
+        internal GroupBox groupBox2 = new GroupBox();
+        internal ListBox listBox_adres_driver = new ListBox();
+        internal GroupBox groupBox10 = new GroupBox();
+        internal Button button_set_reset = new Button();
+        internal Label label1 = new Label();
+        internal GroupBox groupBox10_Copy1 = new GroupBox();
+        internal Label label_status = new Label();
+        internal GroupBox groupBox10_Copy2 = new GroupBox();
+        internal Button button_read_file = new Button();
+        internal Button button_save_file = new Button();
+        internal Label label1_Copy = new Label();
+        internal TextBox TextBox_ilosc_schodow = new TextBox();
+        internal Button button_save_stair = new Button();
+        internal Expander expander1 = new Expander();
+        internal Button button_fast_all_on = new Button();
+        internal Button button_fast_all_off = new Button();
+        internal Button button_exit_all = new Button();
+        internal Button button_load = new Button();
+
+        private void InitializeComponent()
+        {
+            // Zakładka portu
+            groupBox1.Content = Stack(list_port_names, button_open_port, button_send_data);
+            groupBox11.Content = label2;
+            groupBox12.Content = SerialData;
+            tabItem6.Content = Stack(groupBox1, groupBox11, groupBox12, image1);
+
+            // Zakładka wejść
+            groupBox3.Content = Stack(radioButton_in1_on, radioButton_in2_on, radioButton_in3_on, radioButton_none_on, radioButton_in4_on);
+            groupBox4.Content = Stack(radioButton_in1_off, radioButton_in2_off, radioButton_in3_off, radioButton_none_off, radioButton_in4_off);
+            tabItem4.Content = Stack(groupBox3, groupBox4, button_save_inputs_settings);
+
+            // Animacja 1
+            StackPanel steps_1 = Animation_steps(
+                new TextBox[] { textBox_ani_1_time_1, textBox_ani_1_time_2, textBox_ani_1_time_3, textBox_ani_1_time_4, textBox_ani_1_time_5,
+                                textBox_ani_1_time_6, textBox_ani_1_time_7, textBox_ani_1_time_8, textBox_ani_1_time_9, textBox_ani_1_time_10,
+                                textBox_ani_1_time_11, textBox_ani_1_time_12, textBox_ani_1_time_13, textBox_ani_1_time_14, textBox_ani_1_time_15,
+                                textBox_ani_1_time_16, textBox_ani_1_time_17, textBox_ani_1_time_18, textBox_ani_1_time_19, textBox_ani_1_time_20 },
+                new TextBox[] { textBox_ani_1_1, textBox_ani_1_2, textBox_ani_1_3, textBox_ani_1_4, textBox_ani_1_5,
+                                textBox_ani_1_6, textBox_ani_1_7, textBox_ani_1_8, textBox_ani_1_9, textBox_ani_1_10,
+                                textBox_ani_1_11, textBox_ani_1_12, textBox_ani_1_13, textBox_ani_1_14, textBox_ani_1_15,
+                                textBox_ani_1_16, textBox_ani_1_17, textBox_ani_1_18, textBox_ani_1_19, textBox_ani_1_20 },
+                new CheckBox[] { checkBox_ani_1_anime_1, checkBox_ani_1_anime_2, checkBox_ani_1_anime_3, checkBox_ani_1_anime_4, checkBox_ani_1_anime_5,
+                                 checkBox_ani_1_anime_6, checkBox_ani_1_anime_7, checkBox_ani_1_anime_8, checkBox_ani_1_anime_9, checkBox_ani_1_anime_10,
+                                 checkBox_ani_1_anime_11, checkBox_ani_1_anime_12, checkBox_ani_1_anime_13, checkBox_ani_1_anime_14, checkBox_ani_1_anime_15,
+                                 checkBox_ani_1_anime_16, checkBox_ani_1_anime_17, checkBox_ani_1_anime_18, checkBox_ani_1_anime_19, checkBox_ani_1_anime_20 },
+                new CheckBox[] { checkBox_ani_1_off_1, checkBox_ani_1_off_2, checkBox_ani_1_off_3, checkBox_ani_1_off_4, checkBox_ani_1_off_5,
+                                 checkBox_ani_1_off_6, checkBox_ani_1_off_7, checkBox_ani_1_off_8, checkBox_ani_1_off_9, checkBox_ani_1_off_10,
+                                 checkBox_ani_1_off_11, checkBox_ani_1_off_12, checkBox_ani_1_off_13, checkBox_ani_1_off_14, checkBox_ani_1_off_15,
+                                 checkBox_ani_1_off_16, checkBox_ani_1_off_17, checkBox_ani_1_off_18, checkBox_ani_1_off_19, checkBox_ani_1_off_20 });
+            groupBox_typ_animacji_1.Content = Stack(radioButton_exit_type_all_fast_ani_1, radioButton_exit_type_all_slow_ani_1,
+                                                    radioButton_exit_type_sequence_normal_ani_1, radioButton_exit_type_sequence_invert_ani_1);
+            groupBox6.Content = Stack(textBox_ani_1_delay, button_save_ani_1, label7);
+            ScrollViewer scroll_1 = new ScrollViewer();
+            scroll_1.Content = Stack(steps_1, groupBox_typ_animacji_1, Row(button_start_anim_1, button_stop_anim_1), groupBox6, comboBox_anime1_type);
+            tabItem1.Content = scroll_1;
+
+            // Animacja 2
+            StackPanel steps_2 = Animation_steps(
+                new TextBox[] { textBox_ani_2_time_1, textBox_ani_2_time_2, textBox_ani_2_time_3, textBox_ani_2_time_4, textBox_ani_2_time_5,
+                                textBox_ani_2_time_6, textBox_ani_2_time_7, textBox_ani_2_time_8, textBox_ani_2_time_9, textBox_ani_2_time_10,
+                                textBox_ani_2_time_11, textBox_ani_2_time_12, textBox_ani_2_time_13, textBox_ani_2_time_14, textBox_ani_2_time_15,
+                                textBox_ani_2_time_16, textBox_ani_2_time_17, textBox_ani_2_time_18, textBox_ani_2_time_19, textBox_ani_2_time_20 },
+                new TextBox[] { textBox_ani_2_1, textBox_ani_2_2, textBox_ani_2_3, textBox_ani_2_4, textBox_ani_2_5,
+                                textBox_ani_2_6, textBox_ani_2_7, textBox_ani_2_8, textBox_ani_2_9, textBox_ani_2_10,
+                                textBox_ani_2_11, textBox_ani_2_12, textBox_ani_2_13, textBox_ani_2_14, textBox_ani_2_15,
+                                textBox_ani_2_16, textBox_ani_2_17, textBox_ani_2_18, textBox_ani_2_19, textBox_ani_2_20 },
+                new CheckBox[] { checkBox_ani_2_anime_1, checkBox_ani_2_anime_2, checkBox_ani_2_anime_3, checkBox_ani_2_anime_4, checkBox_ani_2_anime_5,
+                                 checkBox_ani_2_anime_6, checkBox_ani_2_anime_7, checkBox_ani_2_anime_8, checkBox_ani_2_anime_9, checkBox_ani_2_anime_10,
+                                 checkBox_ani_2_anime_11, checkBox_ani_2_anime_12, checkBox_ani_2_anime_13, checkBox_ani_2_anime_14, checkBox_ani_2_anime_15,
+                                 checkBox_ani_2_anime_16, checkBox_ani_2_anime_17, checkBox_ani_2_anime_18, checkBox_ani_2_anime_19, checkBox_ani_2_anime_20 },
+                new CheckBox[] { checkBox_ani_2_off_1, checkBox_ani_2_off_2, checkBox_ani_2_off_3, checkBox_ani_2_off_4, checkBox_ani_2_off_5,
+                                 checkBox_ani_2_off_6, checkBox_ani_2_off_7, checkBox_ani_2_off_8, checkBox_ani_2_off_9, checkBox_ani_2_off_10,
+                                 checkBox_ani_2_off_11, checkBox_ani_2_off_12, checkBox_ani_2_off_13, checkBox_ani_2_off_14, checkBox_ani_2_off_15,
+                                 checkBox_ani_2_off_16, checkBox_ani_2_off_17, checkBox_ani_2_off_18, checkBox_ani_2_off_19, checkBox_ani_2_off_20 });
+            groupBox_typ_animacji_2.Content = Stack(radioButton_exit_type_all_fast_ani_2, radioButton_exit_type_all_slow_ani_2,
+                                                    radioButton_exit_type_sequence_normal_ani_2, radioButton_exit_type_sequence_invert_ani_2);
+            groupBox8.Content = Stack(textBox_ani_2_delay, button_save_ani_2, label7_Copy);
+            ScrollViewer scroll_2 = new ScrollViewer();
+            scroll_2.Content = Stack(steps_2, groupBox_typ_animacji_2, Row(button_start_ani_2, button_stop_ani_2), groupBox8, comboBox_anime2_type);
+            tabItem2.Content = scroll_2;
+
+            // Wyjścia
+            Slider[] sliders = { slider_out_1, slider_out_2, slider_out_3, slider_out_4, slider_out_5,
+                                 slider_out_6, slider_out_7, slider_out_8, slider_out_9, slider_out_10,
+                                 slider_out_11, slider_out_12, slider_out_13, slider_out_14, slider_out_15,
+                                 slider_out_16, slider_out_17, slider_out_18, slider_out_19, slider_out_20 };
+            Label[] names = { label3, label4, label6, label8, label10, label12, label14, label16, label18, label20,
+                              label5, label9, label13, label17, label21, label23, label25, label27, label29, label31 };
+            Label[] values = { label_wyp_con_1, label_wyp_con_2, label_wyp_con_3, label_wyp_con_4, label_wyp_con_5,
+                               label_wyp_con_6, label_wyp_con_7, label_wyp_con_8, label_wyp_con_9, label_wyp_con_10,
+                               label_wyp_con_11, label_wyp_con_12, label_wyp_con_13, label_wyp_con_14, label_wyp_con_15,
+                               label_wyp_con_16, label_wyp_con_17, label_wyp_con_18, label_wyp_con_19, label_wyp_con_20 };
+            StackPanel outputs = new StackPanel();
+            for (int i = 0; i < sliders.Length; i++)
+            {
+                sliders[i].Width = 200;
+                outputs.Children.Add(Row(names[i], sliders[i], values[i]));
+                if (i == 9) outputs.Children.Add(button_save_out_1);
+            }
+            ScrollViewer scroll_3 = new ScrollViewer();
+            scroll_3.Content = outputs;
+            tabItem3.Content = scroll_3;
+
+            // Ustawienia
+            groupBox2.Content = listBox_adres_driver;
+            groupBox10.Content = Stack(button_set_reset, label1);
+            groupBox10_Copy1.Content = label_status;
+            groupBox10_Copy2.Content = Stack(button_read_file, button_save_file);
+            expander1.Content = Stack(button_fast_all_on, button_fast_all_off, button_exit_all, button_load);
+            tabItem5.Content = Stack(groupBox2, groupBox10, groupBox10_Copy1, groupBox10_Copy2, label1_Copy, TextBox_ilosc_schodow, button_save_stair, expander1);
+
+            tabControl1.Items.Add(tabItem6);
+            tabControl1.Items.Add(tabItem4);
+            tabControl1.Items.Add(tabItem1);
+            tabControl1.Items.Add(tabItem2);
+            tabControl1.Items.Add(tabItem3);
+            tabControl1.Items.Add(tabItem5);
+
+            DockPanel root = new DockPanel();
+            Commdata.Height = 100;
+            DockPanel.SetDock(Commdata, Dock.Bottom);
+            root.Children.Add(Commdata);
+            root.Children.Add(tabControl1);
+            Content = root;
+
+            // Zdarzenia
+            Loaded += Window_Loaded;
+            button_open_port.Click += button1_Click;
+            button_send_data.Click += button_send_data_Click;
+            image1.ImageFailed += image1_ImageFailed;
+            radioButton_in1_on.Checked += radioButton_in1_on_Checked_1;
+            radioButton_in2_on.Checked += radioButton_in2_on_Checked;
+            radioButton_in3_on.Checked += radioButton_in3_on_Checked;
+            radioButton_none_on.Checked += radioButton_none_on_Checked;
+            radioButton_in4_on.Checked += radioButton_in4_on_Checked;
+            radioButton_in1_off.Click += radioButton_in1_off_Click;
+            radioButton_in1_off.Checked += radioButton_in1_off_Checked;
+            radioButton_in2_off.Checked += radioButton_in2_off_Checked;
+            radioButton_in3_off.Checked += radioButton_in3_off_Checked;
+            radioButton_none_off.Checked += radioButton_none_off_Checked;
+            radioButton_in4_off.Checked += radioButton_in4_off_Checked;
+            button_save_inputs_settings.Click += button_save_inputs_settings_Click;
+
+            textBox_ani_1_time_1.TextChanged += textBox_ani_1_time_1_TextChanged;
+            textBox_ani_1_1.TextChanged += textBox_ani_1_1_TextChanged;
+            textBox_ani_1_time_2.TextChanged += textBox_ani_1_time_2_TextChanged;
+            textBox_ani_1_2.TextChanged += textBox_ani_1_2_TextChanged;
+            textBox_ani_1_time_3.TextChanged += textBox_ani_1_time_3_TextChanged;
+            textBox_ani_1_3.TextChanged += textBox_ani_1_3_TextChanged;
+            textBox_ani_1_time_4.TextChanged += textBox_ani_1_time_4_TextChanged;
+            textBox_ani_1_4.TextChanged += textBox_ani_1_4_TextChanged;
+            textBox_ani_1_time_5.TextChanged += textBox_ani_1_time_5_TextChanged;
+            textBox_ani_1_5.TextChanged += textBox_ani_1_5_TextChanged;
+            textBox_ani_1_time_6.TextChanged += textBox_ani_1_time_6_TextChanged;
+            textBox_ani_1_6.TextChanged += textBox_ani_1_6_TextChanged;
+            textBox_ani_1_time_7.TextChanged += textBox_ani_1_time_7_TextChanged;
+            textBox_ani_1_7.TextChanged += textBox_ani_1_7_TextChanged;
+            textBox_ani_1_time_8.TextChanged += textBox_ani_1_time_8_TextChanged;
+            textBox_ani_1_8.TextChanged += textBox_ani_1_8_TextChanged;
+            textBox_ani_1_time_9.TextChanged += textBox_ani_1_time_9_TextChanged;
+            textBox_ani_1_9.TextChanged += textBox_ani_1_9_TextChanged;
+            textBox_ani_1_time_10.TextChanged += textBox_ani_1_time_10_TextChanged;
+            textBox_ani_1_10.TextChanged += textBox_ani_1_10_TextChanged;
+            textBox_ani_1_time_11.TextChanged += textBox_ani_1_time_11_TextChanged;
+            textBox_ani_1_11.TextChanged += textBox_ani_1_11_TextChanged;
+            textBox_ani_1_time_12.TextChanged += textBox_ani_1_time_12_TextChanged;
+            textBox_ani_1_12.TextChanged += textBox_ani_1_12_TextChanged;
+            textBox_ani_1_time_13.TextChanged += textBox_ani_1_time_13_TextChanged;
+            textBox_ani_1_13.TextChanged += textBox_ani_1_13_TextChanged;
+            textBox_ani_1_time_14.TextChanged += textBox_ani_1_time_14_TextChanged;
+            textBox_ani_1_14.TextChanged += textBox_ani_1_14_TextChanged;
+            textBox_ani_1_time_15.TextChanged += textBox_ani_1_time_15_TextChanged;
+            textBox_ani_1_15.TextChanged += textBox_ani_1_15_TextChanged;
+            textBox_ani_1_time_16.TextChanged += textBox_ani_1_time_16_TextChanged;
+            textBox_ani_1_16.TextChanged += textBox_ani_1_16_TextChanged;
+            textBox_ani_1_time_17.TextChanged += textBox_ani_1_time_17_TextChanged;
+            textBox_ani_1_17.TextChanged += textBox_ani_1_17_TextChanged;
+            textBox_ani_1_time_18.TextChanged += textBox_ani_1_time_18_TextChanged;
+            textBox_ani_1_18.TextChanged += textBox_ani_1_18_TextChanged;
+            textBox_ani_1_time_19.TextChanged += textBox_ani_1_time_19_TextChanged;
+            textBox_ani_1_19.TextChanged += textBox_ani_1_19_TextChanged;
+            textBox_ani_1_time_20.TextChanged += textBox_ani_1_time_20_TextChanged;
+            textBox_ani_1_20.TextChanged += textBox_ani_1_20_TextChanged;
+            button_start_anim_1.Click += button1_Click_1;
+            button_stop_anim_1.Click += button_stop_anim_1_Click;
+            button_save_ani_1.Click += button_save_ani_1_Click;
+            checkBox_ani_1_off_1.Checked += checkBox_ani_1_off_1_Checked;
+            checkBox_ani_1_off_1.Unchecked += checkBox_ani_1_off_1_Unchecked;
+            checkBox_ani_1_off_2.Checked += checkBox_ani_1_off_2_Checked;
+            checkBox_ani_1_off_2.Unchecked += checkBox_ani_1_off_2_Unchecked;
+            checkBox_ani_1_off_3.Checked += checkBox_ani_1_off_3_Checked;
+            checkBox_ani_1_off_3.Unchecked += checkBox_ani_1_off_3_Unchecked;
+            checkBox_ani_1_off_4.Checked += checkBox_ani_1_off_4_Checked;
+            checkBox_ani_1_off_4.Unchecked += checkBox_ani_1_off_4_Unchecked;
+            checkBox_ani_1_off_5.Checked += checkBox_ani_1_off_5_Checked;
+            checkBox_ani_1_off_5.Unchecked += checkBox_ani_1_off_5_Unchecked;
+            checkBox_ani_1_off_6.Checked += checkBox_ani_1_off_6_Checked;
+            checkBox_ani_1_off_6.Unchecked += checkBox_ani_1_off_6_Unchecked;
+            checkBox_ani_1_off_7.Checked += checkBox_ani_1_off_7_Checked;
+            checkBox_ani_1_off_7.Unchecked += checkBox_ani_1_off_7_Unchecked;
+            checkBox_ani_1_off_8.Checked += checkBox_ani_1_off_8_Checked;
+            checkBox_ani_1_off_8.Unchecked += checkBox_ani_1_off_8_Unchecked;
+            checkBox_ani_1_off_9.Checked += checkBox_ani_1_off_9_Checked;
+            checkBox_ani_1_off_9.Unchecked += checkBox_ani_1_off_9_Unchecked;
+            checkBox_ani_1_off_10.Checked += checkBox_ani_1_off_10_Checked;
+            checkBox_ani_1_off_10.Unchecked += checkBox_ani_1_off_10_Unchecked;
+            checkBox_ani_1_off_11.Checked += checkBox_ani_1_off_11_Checked;
+            checkBox_ani_1_off_11.Unchecked += checkBox_ani_1_off_11_Unchecked;
+            checkBox_ani_1_off_12.Checked += checkBox_ani_1_off_12_Checked;
+            checkBox_ani_1_off_12.Unchecked += checkBox_ani_1_off_12_Unchecked;
+            checkBox_ani_1_off_13.Checked += checkBox_ani_1_off_13_Checked;
+            checkBox_ani_1_off_13.Unchecked += checkBox_ani_1_off_13_Unchecked;
+            checkBox_ani_1_off_14.Checked += checkBox_ani_1_off_14_Checked;
+            checkBox_ani_1_off_14.Unchecked += checkBox_ani_1_off_14_Unchecked;
+            checkBox_ani_1_off_15.Checked += checkBox_ani_1_off_15_Checked;
+            checkBox_ani_1_off_15.Unchecked += checkBox_ani_1_off_15_Unchecked;
+            checkBox_ani_1_off_16.Checked += checkBox_ani_1_off_16_Checked;
+            checkBox_ani_1_off_16.Unchecked += checkBox_ani_1_off_16_Unchecked;
+            checkBox_ani_1_off_17.Checked += checkBox_ani_1_off_17_Checked;
+            checkBox_ani_1_off_17.Unchecked += checkBox_ani_1_off_17_Unchecked;
+            checkBox_ani_1_off_18.Checked += checkBox_ani_1_off_18_Checked;
+            checkBox_ani_1_off_18.Unchecked += checkBox_ani_1_off_18_Unchecked;
+            checkBox_ani_1_off_19.Checked += checkBox_ani_1_off_19_Checked;
+            checkBox_ani_1_off_19.Unchecked += checkBox_ani_1_off_19_Unchecked;
+            checkBox_ani_1_off_20.Checked += checkBox_ani_1_off_20_Checked;
+            checkBox_ani_1_off_20.Unchecked += checkBox_ani_1_off_20_Unchecked;
+            comboBox_anime1_type.SelectionChanged += comboBox_anime1_type_SelectionChanged;
+
+            textBox_ani_2_time_1.TextChanged += textBox_ani_2_time_1_TextChanged;
+            textBox_ani_2_1.TextChanged += textBox_ani_2_1_TextChanged;
+            textBox_ani_2_time_2.TextChanged += textBox_ani_2_time_2_TextChanged;
+            textBox_ani_2_2.TextChanged += textBox_ani_2_2_TextChanged;
+            textBox_ani_2_time_3.TextChanged += textBox_ani_2_time_3_TextChanged;
+            textBox_ani_2_3.TextChanged += textBox_ani_2_3_TextChanged;
+            textBox_ani_2_time_4.TextChanged += textBox_ani_2_time_4_TextChanged;
+            textBox_ani_2_4.TextChanged += textBox_ani_2_4_TextChanged;
+            textBox_ani_2_time_5.TextChanged += textBox_ani_2_time_5_TextChanged;
+            textBox_ani_2_5.TextChanged += textBox_ani_2_5_TextChanged;
+            textBox_ani_2_time_6.TextChanged += textBox_ani_2_time_6_TextChanged;
+            textBox_ani_2_6.TextChanged += textBox_ani_2_6_TextChanged;
+            textBox_ani_2_time_7.TextChanged += textBox_ani_2_time_7_TextChanged;
+            textBox_ani_2_7.TextChanged += textBox_ani_2_7_TextChanged;
+            textBox_ani_2_time_8.TextChanged += textBox_ani_2_time_8_TextChanged;
+            textBox_ani_2_8.TextChanged += textBox_ani_2_8_TextChanged;
+            textBox_ani_2_time_9.TextChanged += textBox_ani_2_time_9_TextChanged;
+            textBox_ani_2_9.TextChanged += textBox_ani_2_9_TextChanged;
+            textBox_ani_2_time_10.TextChanged += textBox_ani_2_time_10_TextChanged;
+            textBox_ani_2_10.TextChanged += textBox_ani_2_10_TextChanged;
+            textBox_ani_2_time_11.TextChanged += textBox_ani_2_time_11_TextChanged;
+            textBox_ani_2_11.TextChanged += textBox_ani_2_11_TextChanged;
+            textBox_ani_2_time_12.TextChanged += textBox_ani_2_time_12_TextChanged;
+            textBox_ani_2_12.TextChanged += textBox_ani_2_12_TextChanged;
+            textBox_ani_2_time_13.TextChanged += textBox_ani_2_time_13_TextChanged;
+            textBox_ani_2_13.TextChanged += textBox_ani_2_13_TextChanged;
+            textBox_ani_2_time_14.TextChanged += textBox_ani_2_time_14_TextChanged;
+            textBox_ani_2_14.TextChanged += textBox_ani_2_14_TextChanged;
+            textBox_ani_2_time_15.TextChanged += textBox_ani_2_time_15_TextChanged;
+            textBox_ani_2_15.TextChanged += textBox_ani_2_15_TextChanged;
+            textBox_ani_2_time_16.TextChanged += textBox_ani_2_time_16_TextChanged;
+            textBox_ani_2_16.TextChanged += textBox_ani_2_16_TextChanged;
+            textBox_ani_2_time_17.TextChanged += textBox_ani_2_time_17_TextChanged;
+            textBox_ani_2_17.TextChanged += textBox_ani_2_17_TextChanged;
+            textBox_ani_2_time_18.TextChanged += textBox_ani_2_time_18_TextChanged;
+            textBox_ani_2_18.TextChanged += textBox_ani_2_18_TextChanged;
+            textBox_ani_2_time_19.TextChanged += textBox_ani_2_time_19_TextChanged;
+            textBox_ani_2_19.TextChanged += textBox_ani_2_19_TextChanged;
+            textBox_ani_2_time_20.TextChanged += textBox_ani_2_time_20_TextChanged;
+            textBox_ani_2_20.TextChanged += textBox_ani_2_20_TextChanged;
+            button_start_ani_2.Click += button_start_ani_2_Click;
+            button_stop_ani_2.Click += button_stop_ani_2_Click;
+            button_save_ani_2.Click += button_save_ani_2_Click;
+            checkBox_ani_2_off_1.Checked += checkBox_ani_2_off_1_Checked;
+            checkBox_ani_2_off_1.Unchecked += checkBox_ani_2_off_1_Unchecked;
+            checkBox_ani_2_off_2.Checked += checkBox_ani_2_off_2_Checked;
+            checkBox_ani_2_off_2.Unchecked += checkBox_ani_2_off_2_Unchecked;
+            checkBox_ani_2_off_3.Checked += checkBox_ani_2_off_3_Checked;
+            checkBox_ani_2_off_3.Unchecked += checkBox_ani_2_off_3_Unchecked;
+            checkBox_ani_2_off_4.Checked += checkBox_ani_2_off_4_Checked;
+            checkBox_ani_2_off_4.Unchecked += checkBox_ani_2_off_4_Unchecked;
+            checkBox_ani_2_off_5.Checked += checkBox_ani_2_off_5_Checked;
+            checkBox_ani_2_off_5.Unchecked += checkBox_ani_2_off_5_Unchecked;
+            checkBox_ani_2_off_6.Checked += checkBox_ani_2_off_6_Checked;
+            checkBox_ani_2_off_6.Unchecked += checkBox_ani_2_off_6_Unchecked;
+            checkBox_ani_2_off_7.Checked += checkBox_ani_2_off_7_Checked;
+            checkBox_ani_2_off_7.Unchecked += checkBox_ani_2_off_7_Unchecked;
+            checkBox_ani_2_off_8.Checked += checkBox_ani_2_off_8_Checked;
+            checkBox_ani_2_off_8.Unchecked += checkBox_ani_2_off_8_Unchecked;
+            checkBox_ani_2_off_9.Checked += checkBox_ani_2_off_9_Checked;
+            checkBox_ani_2_off_9.Unchecked += checkBox_ani_2_off_9_Unchecked;
+            checkBox_ani_2_off_10.Checked += checkBox_ani_2_off_10_Checked;
+            checkBox_ani_2_off_10.Unchecked += checkBox_ani_2_off_10_Unchecked;
+            checkBox_ani_2_off_11.Checked += checkBox_ani_2_off_11_Checked;
+            checkBox_ani_2_off_11.Unchecked += checkBox_ani_2_off_11_Unchecked;
+            checkBox_ani_2_off_12.Checked += checkBox_ani_2_off_12_Checked;
+            checkBox_ani_2_off_12.Unchecked += checkBox_ani_2_off_12_Unchecked;
+            checkBox_ani_2_off_13.Checked += checkBox_ani_2_off_13_Checked;
+            checkBox_ani_2_off_13.Unchecked += checkBox_ani_2_off_13_Unchecked;
+            checkBox_ani_2_off_14.Checked += checkBox_ani_2_off_14_Checked;
+            checkBox_ani_2_off_14.Unchecked += checkBox_ani_2_off_14_Unchecked;
+            checkBox_ani_2_off_15.Checked += checkBox_ani_2_off_15_Checked;
+            checkBox_ani_2_off_15.Unchecked += checkBox_ani_2_off_15_Unchecked;
+            checkBox_ani_2_off_16.Checked += checkBox_ani_2_off_16_Checked;
+            checkBox_ani_2_off_16.Unchecked += checkBox_ani_2_off_16_Unchecked;
+            checkBox_ani_2_off_17.Checked += checkBox_ani_2_off_17_Checked;
+            checkBox_ani_2_off_17.Unchecked += checkBox_ani_2_off_17_Unchecked;
+            checkBox_ani_2_off_18.Checked += checkBox_ani_2_off_18_Checked;
+            checkBox_ani_2_off_18.Unchecked += checkBox_ani_2_off_18_Unchecked;
+            checkBox_ani_2_off_19.Checked += checkBox_ani_2_off_19_Checked;
+            checkBox_ani_2_off_19.Unchecked += checkBox_ani_2_off_19_Unchecked;
+            checkBox_ani_2_off_20.Checked += checkBox_ani_2_off_20_Checked;
+            checkBox_ani_2_off_20.Unchecked += checkBox_ani_2_off_20_Unchecked;
+            comboBox_anime2_type.SelectionChanged += comboBox_anime2_type_SelectionChanged;
+
+            slider_out_1.ValueChanged += slider1_ValueChanged;
+            slider_out_2.ValueChanged += slider_out_2_ValueChanged;
+            slider_out_3.ValueChanged += slider_out_3_ValueChanged;
+            slider_out_4.ValueChanged += slider_out_4_ValueChanged;
+            slider_out_5.ValueChanged += slider_out_5_ValueChanged;
+            slider_out_6.ValueChanged += slider_out_6_ValueChanged;
+            slider_out_7.ValueChanged += slider_out_7_ValueChanged;
+            slider_out_8.ValueChanged += slider_out_8_ValueChanged;
+            slider_out_9.ValueChanged += slider_out_9_ValueChanged;
+            slider_out_10.ValueChanged += slider_out_10_ValueChanged;
+            button_save_out_1.Click += button_save_out_1_Click;
+            slider_out_11.ValueChanged += slider_out_11_ValueChanged;
+            slider_out_12.ValueChanged += slider_out_12_ValueChanged;
+            slider_out_13.ValueChanged += slider_out_13_ValueChanged;
+            slider_out_14.ValueChanged += slider_out_14_ValueChanged;
+            slider_out_15.ValueChanged += slider_out_15_ValueChanged;
+            slider_out_16.ValueChanged += slider_out_16_ValueChanged;
+            slider_out_17.ValueChanged += slider_out_17_ValueChanged;
+            slider_out_18.ValueChanged += slider_out_18_ValueChanged;
+            slider_out_19.ValueChanged += slider_out_19_ValueChanged;
+            slider_out_20.ValueChanged += slider_out_20_ValueChanged;
+
+            button_set_reset.Click += button_set_reset_Click;
+            button_read_file.Click += button_read_file_Click;
+            button_save_file.Click += button_save_file_Click;
+            TextBox_ilosc_schodow.TextChanged += TextBox_ilosc_schodow_TextChanged;
+            button_save_stair.Click += button_save_stair_Click;
+            button_fast_all_on.Click += button_fast_all_on_Click;
+            button_fast_all_off.Click += button_fast_all_off_Click;
+            button_exit_all.Click += button_exit_all_Click;
+            button_load.Click += button_load_Click;
+        }
+
+        private static StackPanel Animation_steps(TextBox[] times, TextBox[] colors, CheckBox[] anime, CheckBox[] off)
+        {
+            StackPanel steps = new StackPanel();
+            for (int i = 0; i < times.Length; i++)
+            {
+                times[i].Tag = i;
+                colors[i].Tag = i;
+                times[i].Width = 50;
+                colors[i].Width = 50;
+                steps.Children.Add(Row(times[i], colors[i], anime[i], off[i]));
+            }
+            return steps;
+        }
+
+        private static StackPanel Stack(params UIElement[] children)
+        {
+            StackPanel panel = new StackPanel();
+            foreach (UIElement child in children)
+            {
+                panel.Children.Add(child);
+            }
+            return panel;
+        }
+
+        private static StackPanel Row(params UIElement[] children)
+        {
+            StackPanel panel = Stack(children);
+            panel.Orientation = Orientation.Horizontal;
+            return panel;
+        }
+
+        #endregion
+    }
+}
