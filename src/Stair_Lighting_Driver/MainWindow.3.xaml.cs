@@ -17,7 +17,7 @@ namespace Stair_Lighting_Driver {
     /// <summary>
     /// MainWindow
     /// </summary>
-    public partial class MainWindow : System.Windows.Window, System.Windows.Markup.IComponentConnector {
+    public partial class MainWindow : System.Windows.Window {
 
 private void checkBox_ani_2_off_11_Checked(object sender, RoutedEventArgs e) {
             ani_2_time_11_temp = textBox_ani_2_time_11.Text;

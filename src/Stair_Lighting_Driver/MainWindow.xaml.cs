@@ -13,6 +13,8 @@ namespace Stair_Lighting_Driver
 	/// </summary>
 	public partial class MainWindow : Window
 	{
+		public delegate void UpdateUiTextDelegate(string text);
+
 		public void slider_out_6_ValueChanged(object sender, RoutedPropertyChangedEventArgs<double> e)
 		{
 			if (listBox_adres_driver.SelectedItem == null) { listBox_adres_driver.SelectedIndex = 0; }
