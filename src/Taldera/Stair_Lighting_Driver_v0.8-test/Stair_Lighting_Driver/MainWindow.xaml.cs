@@ -388,17 +388,48 @@ namespace Stair_Lighting_Driver
             _contentLoaded = true;
 
             // Zakładka portu
+            tabItem6.Header = "Połączenie";
+            groupBox1.Header = "Port szeregowy";
+            button_open_port.Content = "Otwórz";
+            button_send_data.Content = "Odczytaj ze sterownika";
+            groupBox11.Header = "Odpowiedź sterownika";
+            groupBox12.Header = "Wysłana komenda";
             groupBox1.Content = Stack(list_port_names, button_open_port, button_send_data);
             groupBox11.Content = label2;
             groupBox12.Content = SerialData;
             tabItem6.Content = Stack(groupBox1, groupBox11, groupBox12, image1);
 
             // Zakładka wejść
+            tabItem4.Header = "Wejścia";
+            groupBox3.Header = "Wejście załączające";
+            radioButton_in1_on.Content = "Wejście 1";
+            radioButton_in2_on.Content = "Wejście 2";
+            radioButton_in3_on.Content = "Wejście 3";
+            radioButton_none_on.Content = "Brak";
+            radioButton_in4_on.Content = "Wejście 4";
+            groupBox4.Header = "Wejście wyłączające";
+            radioButton_in1_off.Content = "Wejście 1";
+            radioButton_in2_off.Content = "Wejście 2";
+            radioButton_in3_off.Content = "Wejście 3";
+            radioButton_none_off.Content = "Brak";
+            radioButton_in4_off.Content = "Wejście 4";
+            button_save_inputs_settings.Content = "Zapisz wejścia";
             groupBox3.Content = Stack(radioButton_in1_on, radioButton_in2_on, radioButton_in3_on, radioButton_none_on, radioButton_in4_on);
             groupBox4.Content = Stack(radioButton_in1_off, radioButton_in2_off, radioButton_in3_off, radioButton_none_off, radioButton_in4_off);
             tabItem4.Content = Stack(groupBox3, groupBox4, button_save_inputs_settings);
 
             // Animacja 1
+            tabItem1.Header = "Animacja 1";
+            groupBox_typ_animacji_1.Header = "Wyjście z animacji";
+            radioButton_exit_type_all_slow_ani_1.Content = "Wszystkie wolno";
+            radioButton_exit_type_all_fast_ani_1.Content = "Wszystkie szybko";
+            radioButton_exit_type_sequence_normal_ani_1.Content = "Kolejno";
+            radioButton_exit_type_sequence_invert_ani_1.Content = "Kolejno odwrotnie";
+            button_start_anim_1.Content = "Start";
+            button_stop_anim_1.Content = "Stop";
+            groupBox6.Header = "Czas świecenia";
+            button_save_ani_1.Content = "Zapisz animację 1";
+            label7.Content = "sekundy";
             StackPanel steps_1 = Animation_steps(
                 ani_1_times = new TextBox[] { textBox_ani_1_time_1, textBox_ani_1_time_2, textBox_ani_1_time_3, textBox_ani_1_time_4, textBox_ani_1_time_5,
                                 textBox_ani_1_time_6, textBox_ani_1_time_7, textBox_ani_1_time_8, textBox_ani_1_time_9, textBox_ani_1_time_10,
@@ -424,6 +455,17 @@ namespace Stair_Lighting_Driver
             tabItem1.Content = scroll_1;
 
             // Animacja 2
+            tabItem2.Header = "Animacja 2";
+            groupBox_typ_animacji_2.Header = "Wyjście z animacji";
+            radioButton_exit_type_all_slow_ani_2.Content = "Wszystkie wolno";
+            radioButton_exit_type_all_fast_ani_2.Content = "Wszystkie szybko";
+            radioButton_exit_type_sequence_normal_ani_2.Content = "Kolejno";
+            radioButton_exit_type_sequence_invert_ani_2.Content = "Kolejno odwrotnie";
+            button_start_ani_2.Content = "Start";
+            button_stop_ani_2.Content = "Stop";
+            groupBox8.Header = "Czas świecenia";
+            button_save_ani_2.Content = "Zapisz animację 2";
+            label7_Copy.Content = "sekundy";
             StackPanel steps_2 = Animation_steps(
                 new TextBox[] { textBox_ani_2_time_1, textBox_ani_2_time_2, textBox_ani_2_time_3, textBox_ani_2_time_4, textBox_ani_2_time_5,
                                 textBox_ani_2_time_6, textBox_ani_2_time_7, textBox_ani_2_time_8, textBox_ani_2_time_9, textBox_ani_2_time_10,
@@ -454,6 +496,8 @@ namespace Stair_Lighting_Driver
             }
 
             // Wyjścia
+            tabItem3.Header = "Wyjścia";
+            button_save_out_1.Content = "Zapisz wyjścia";
             Slider[] sliders = { slider_out_1, slider_out_2, slider_out_3, slider_out_4, slider_out_5,
                                  slider_out_6, slider_out_7, slider_out_8, slider_out_9, slider_out_10,
                                  slider_out_11, slider_out_12, slider_out_13, slider_out_14, slider_out_15,
@@ -468,6 +512,10 @@ namespace Stair_Lighting_Driver
             for (int i = 0; i < sliders.Length; i++)
             {
                 sliders[i].Width = 200;
+                sliders[i].Maximum = 100;
+                sliders[i].TickFrequency = 1;
+                sliders[i].IsSnapToTickEnabled = true;
+                names[i].Content = "Wyjście " + (i + 1);
                 outputs.Children.Add(Row(names[i], sliders[i], values[i]));
                 if (i == 9) outputs.Children.Add(button_save_out_1);
             }
@@ -476,6 +524,22 @@ namespace Stair_Lighting_Driver
             tabItem3.Content = scroll_3;
 
             // Ustawienia
+            tabItem5.Header = "Ustawienia";
+            groupBox2.Header = "Adres sterownika";
+            groupBox10.Header = "Reset";
+            button_set_reset.Content = "Resetuj sterownik";
+            label1.Content = "Kasuje wszystkie ustawienia sterownika";
+            groupBox10_Copy1.Header = "Stan sterownika";
+            groupBox10_Copy2.Header = "Plik ustawień";
+            button_read_file.Content = "Wczytaj z pliku";
+            button_save_file.Content = "Zapisz do pliku";
+            label1_Copy.Content = "Liczba stopni (1-20)";
+            button_save_stair.Content = "Zapisz liczbę stopni";
+            expander1.Header = "Sterowanie ręczne";
+            button_fast_all_on.Content = "Włącz wszystkie";
+            button_fast_all_off.Content = "Wyłącz wszystkie";
+            button_exit_all.Content = "Zamknij program";
+            button_load.Content = "Odczytaj parametry";
             groupBox2.Content = listBox_adres_driver;
             groupBox10.Content = Stack(button_set_reset, label1);
             groupBox10_Copy1.Content = label_status;
@@ -727,6 +791,8 @@ namespace Stair_Lighting_Driver
                 colors[i].Tag = i;
                 times[i].Width = 50;
                 colors[i].Width = 50;
+                anime[i].Content = "Animacja";
+                off[i].Content = "Wyłączony";
                 steps.Children.Add(Row(times[i], colors[i], anime[i], off[i]));
             }
             return steps;
