@@ -10,8 +10,23 @@ namespace Stair_Lighting_Driver
     /// </summary>
 public partial class MainWindow : Window
 {
+    // Czy czasy kroków i czas świecenia są liczbami; sprawdzane przed wysłaniem czegokolwiek,
+    // by sterownik nie został ustawiony tylko w części
+    private bool Czasy_animacji_poprawne(TextBox[] czasy, TextBox czas_swiecenia)
+    {
+        double time;
+        bool poprawne = double.TryParse(czas_swiecenia.Text, out time);
+        foreach (TextBox czas in czasy)
+        {
+            if (!double.TryParse(czas.Text, out time)) poprawne = false;
+        }
+        if (!poprawne) MessageBox.Show("Czasy animacji muszą być liczbami. Nic nie zostało wysłane do sterownika.");
+        return poprawne;
+    }
+
     private void button_save_ani_1_Click(object sender, RoutedEventArgs e)
     {
+        if (!Czasy_animacji_poprawne(ani_1_times, textBox_ani_1_delay)) return;
         Thread StngrThread = new Thread(ThreadStartingPoint);
         StngrThread.SetApartmentState(ApartmentState.STA);
         StngrThread.IsBackground = true;

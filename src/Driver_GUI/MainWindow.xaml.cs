@@ -20,11 +20,12 @@ namespace Stair_Lighting_Driver {
             {
                               
                 string filename = openFileDialog1.FileName;
+                int counter = 0;
+                StreamReader file = null;
                 try
                     {
-                        int counter = 0;
                         string line;
-                        StreamReader file = new StreamReader(filename);
+                        file = new StreamReader(filename);
                         while ((line = file.ReadLine()) != null)
                         {
                             counter++;
@@ -1117,9 +1118,14 @@ namespace Stair_Lighting_Driver {
                         file.Close();
 
                     }
-                    catch
+                    catch (FileNotFoundException)
                     {
                         MessageBox.Show("Brak pliku konfiguracyjnego", "Exclamation");
+                    }
+                    catch (Exception ex)
+                    {
+                        if (file != null) file.Close();
+                        MessageBox.Show("Błąd w pliku konfiguracyjnym (wiersz " + counter + "): " + ex.Message + "\nUstawienia mogły zostać wczytane tylko częściowo.", "Exclamation");
                     }
 
                 

@@ -19,7 +19,7 @@ namespace Stair_Lighting_Driver
 
             if(SaveFileBox.ShowDialog() == true)
             {
-                StreamWriter fp = File.AppendText(SaveFileBox.FileName);
+                StreamWriter fp = File.CreateText(SaveFileBox.FileName);
                 content = "ANIME1-NAME;";
                 content += textBox_ani_1_1.Text + ";";
                 content += textBox_ani_1_2.Text + ";";

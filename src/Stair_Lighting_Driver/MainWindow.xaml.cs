@@ -306,7 +306,16 @@ namespace Stair_Lighting_Driver
 					serial.StopBits = StopBits.One;
 					serial.ReadTimeout = 250;
 					serial.WriteTimeout = 250;
-					serial.Open();
+					try
+					{
+						serial.Open();
+					}
+					catch (Exception ex)
+					{
+						list_port_names.IsEnabled = true;
+						MessageBox.Show("Nie można otworzyć portu " + serial.PortName + ": " + ex.Message);
+						return;
+					}
 					button_open_port.Content = "Zamknij";
 					serial.DataReceived += new SerialDataReceivedEventHandler(Recieve);
 					button_send_data.IsEnabled = true;

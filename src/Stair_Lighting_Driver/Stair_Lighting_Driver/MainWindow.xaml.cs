@@ -11,6 +11,7 @@ namespace Stair_Lighting_Driver
     {
         private void button_save_ani_2_Click(object sender, RoutedEventArgs e)//сохранить настройки анимации
         {
+            if (!Czasy_animacji_poprawne(ani_2_times, textBox_ani_2_delay)) return;
             Thread t = new Thread(ThreadStartingPoint);
             t.SetApartmentState(ApartmentState.STA);//устанавливает атрибут отдельного потока STA-однопоточная модель апартмента
             t.IsBackground = true;

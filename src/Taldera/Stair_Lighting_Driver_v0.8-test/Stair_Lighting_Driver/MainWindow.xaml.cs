@@ -25,6 +25,8 @@ namespace Stair_Lighting_Driver
         private TextBox[] ani_1_times;
         private CheckBox[] ani_1_anime;
         private CheckBox[] ani_1_off;
+        // Czasy kroków animacji 2, sprawdzane przed jej zapisem
+        private TextBox[] ani_2_times;
 
         // Typy animacji, w kolejności indeksów comboBox_anime1_type i comboBox_anime2_type
         private static readonly string[] Typy_animacji = { "Ustawienia własne", "Statyczna 0,5", "Statyczna 1,0",
@@ -467,7 +469,7 @@ namespace Stair_Lighting_Driver
             button_save_ani_2.Content = "Zapisz animację 2";
             label7_Copy.Content = "sekundy";
             StackPanel steps_2 = Animation_steps(
-                new TextBox[] { textBox_ani_2_time_1, textBox_ani_2_time_2, textBox_ani_2_time_3, textBox_ani_2_time_4, textBox_ani_2_time_5,
+                ani_2_times = new TextBox[] { textBox_ani_2_time_1, textBox_ani_2_time_2, textBox_ani_2_time_3, textBox_ani_2_time_4, textBox_ani_2_time_5,
                                 textBox_ani_2_time_6, textBox_ani_2_time_7, textBox_ani_2_time_8, textBox_ani_2_time_9, textBox_ani_2_time_10,
                                 textBox_ani_2_time_11, textBox_ani_2_time_12, textBox_ani_2_time_13, textBox_ani_2_time_14, textBox_ani_2_time_15,
                                 textBox_ani_2_time_16, textBox_ani_2_time_17, textBox_ani_2_time_18, textBox_ani_2_time_19, textBox_ani_2_time_20 },
