@@ -113,24 +113,24 @@ namespace Stair_Lighting_Driver
             {
                 listBox_adres_driver.SelectedIndex = 0;
             }
-            string test_checksum = "000";
+            string procent = "000";
             double slider_out_counter_value = Math.Floor(slider_out_1.Value);
             if (slider_out_counter_value < 10)
             {
-                test_checksum = "00" + Convert.ToString(slider_out_counter_value);
+                procent = "00" + Convert.ToString(slider_out_counter_value);
             }
             if ((slider_out_counter_value >= 10) && (slider_out_counter_value < 100))
             {
-                test_checksum = "0" + Convert.ToString(slider_out_counter_value);
+                procent = "0" + Convert.ToString(slider_out_counter_value);
             }
             if (slider_out_counter_value == 100)
             {
-                test_checksum = Convert.ToString(slider_out_counter_value);
+                procent = Convert.ToString(slider_out_counter_value);
             }
 
             //output - RED BOX
-            label_wyp_con_1.Content = test_checksum+"%";
-            SerialData.Text = "!" + Convert.ToString(listBox_adres_driver.SelectedItem) + "WYP01=" + test_checksum + "*";
+            label_wyp_con_1.Content = procent+"%";
+            SerialData.Text = "!" + Convert.ToString(listBox_adres_driver.SelectedItem) + "WYP01=" + procent + "*";
             SerialCmdSend(SerialData.Text);
             Thread.Sleep(50);
 
@@ -140,20 +140,20 @@ namespace Stair_Lighting_Driver
 
             if (slider_out_counter_value < 10)
             {
-                test_checksum = "00" + Convert.ToString(slider_out_counter_value);
+                procent = "00" + Convert.ToString(slider_out_counter_value);
             }
             if ((slider_out_counter_value >= 10) && (slider_out_counter_value < 100))
             {
-                test_checksum = "0" + Convert.ToString(slider_out_counter_value);
+                procent = "0" + Convert.ToString(slider_out_counter_value);
             }
             if (slider_out_counter_value == 100)
             {
-                test_checksum = Convert.ToString(slider_out_counter_value);
+                procent = Convert.ToString(slider_out_counter_value);
             }
 
             //output - RED BOX
-            label_wyp_con_2.Content = test_checksum+"%";
-            SerialData.Text = "!" + Convert.ToString(listBox_adres_driver.SelectedItem) + "WYP02=" + test_checksum + "*";
+            label_wyp_con_2.Content = procent+"%";
+            SerialData.Text = "!" + Convert.ToString(listBox_adres_driver.SelectedItem) + "WYP02=" + procent + "*";
             SerialCmdSend(SerialData.Text);
             Thread.Sleep(50);
             //OUT3
@@ -161,20 +161,20 @@ namespace Stair_Lighting_Driver
 
             if (slider_out_counter_value < 10)
             {
-                test_checksum = "00" + Convert.ToString(slider_out_counter_value);
+                procent = "00" + Convert.ToString(slider_out_counter_value);
             }
             if ((slider_out_counter_value >= 10) && (slider_out_counter_value < 100))
             {
-                test_checksum = "0" + Convert.ToString(slider_out_counter_value);
+                procent = "0" + Convert.ToString(slider_out_counter_value);
             }
             if (slider_out_counter_value == 100)
             {
-                test_checksum = Convert.ToString(slider_out_counter_value);
+                procent = Convert.ToString(slider_out_counter_value);
             }
 
             //output - RED BOX
-            label_wyp_con_3.Content = test_checksum + "%";
-            SerialData.Text = "!" + Convert.ToString(listBox_adres_driver.SelectedItem) + "WYP03=" + test_checksum + "*";
+            label_wyp_con_3.Content = procent + "%";
+            SerialData.Text = "!" + Convert.ToString(listBox_adres_driver.SelectedItem) + "WYP03=" + procent + "*";
             SerialCmdSend(SerialData.Text);
             Thread.Sleep(50);
 
@@ -183,20 +183,20 @@ namespace Stair_Lighting_Driver
 
             if (slider_out_counter_value < 10)
             {
-                test_checksum = "00" + Convert.ToString(slider_out_counter_value);
+                procent = "00" + Convert.ToString(slider_out_counter_value);
             }
             if ((slider_out_counter_value >= 10) && (slider_out_counter_value < 100))
             {
-                test_checksum = "0" + Convert.ToString(slider_out_counter_value);
+                procent = "0" + Convert.ToString(slider_out_counter_value);
             }
             if (slider_out_counter_value == 100)
             {
-                test_checksum = Convert.ToString(slider_out_counter_value);
+                procent = Convert.ToString(slider_out_counter_value);
             }
 
             //output - RED BOX
-            label_wyp_con_4.Content = test_checksum + "%";
-            SerialData.Text = "!" + Convert.ToString(listBox_adres_driver.SelectedItem) + "WYP04=" + test_checksum + "*";
+            label_wyp_con_4.Content = procent + "%";
+            SerialData.Text = "!" + Convert.ToString(listBox_adres_driver.SelectedItem) + "WYP04=" + procent + "*";
             SerialCmdSend(SerialData.Text);
             Thread.Sleep(50);
 
@@ -205,20 +205,20 @@ namespace Stair_Lighting_Driver
 
             if (slider_out_counter_value < 10)
             {
-                test_checksum = "00" + Convert.ToString(slider_out_counter_value);
+                procent = "00" + Convert.ToString(slider_out_counter_value);
             }
             if ((slider_out_counter_value >= 10) && (slider_out_counter_value < 100))
             {
-                test_checksum = "0" + Convert.ToString(slider_out_counter_value);
+                procent = "0" + Convert.ToString(slider_out_counter_value);
             }
             if (slider_out_counter_value == 100)
             {
-                test_checksum = Convert.ToString(slider_out_counter_value);
+                procent = Convert.ToString(slider_out_counter_value);
             }
 
             //output - RED BOX
-            label_wyp_con_5.Content = test_checksum + "%";
-            SerialData.Text = "!" + Convert.ToString(listBox_adres_driver.SelectedItem) + "WYP05=" + test_checksum + "*";
+            label_wyp_con_5.Content = procent + "%";
+            SerialData.Text = "!" + Convert.ToString(listBox_adres_driver.SelectedItem) + "WYP05=" + procent + "*";
             SerialCmdSend(SerialData.Text);
             Thread.Sleep(50);
 
@@ -230,20 +230,20 @@ namespace Stair_Lighting_Driver
 
             if (slider_out_counter_value < 10)
             {
-                test_checksum = "00" + Convert.ToString(slider_out_counter_value);
+                procent = "00" + Convert.ToString(slider_out_counter_value);
             }
             if ((slider_out_counter_value >= 10) && (slider_out_counter_value < 100))
             {
-                test_checksum = "0" + Convert.ToString(slider_out_counter_value);
+                procent = "0" + Convert.ToString(slider_out_counter_value);
             }
             if (slider_out_counter_value == 100)
             {
-                test_checksum = Convert.ToString(slider_out_counter_value);
+                procent = Convert.ToString(slider_out_counter_value);
             }
 
             //output - RED BOX
-            label_wyp_con_6.Content = test_checksum + "%";
-            SerialData.Text = "!" + Convert.ToString(listBox_adres_driver.SelectedItem) + "WYP06=" + test_checksum + "*";
+            label_wyp_con_6.Content = procent + "%";
+            SerialData.Text = "!" + Convert.ToString(listBox_adres_driver.SelectedItem) + "WYP06=" + procent + "*";
             SerialCmdSend(SerialData.Text);
             Thread.Sleep(50);
 
@@ -256,20 +256,20 @@ namespace Stair_Lighting_Driver
 
             if (slider_out_counter_value < 10)
             {
-                test_checksum = "00" + Convert.ToString(slider_out_counter_value);
+                procent = "00" + Convert.ToString(slider_out_counter_value);
             }
             if ((slider_out_counter_value >= 10) && (slider_out_counter_value < 100))
             {
-                test_checksum = "0" + Convert.ToString(slider_out_counter_value);
+                procent = "0" + Convert.ToString(slider_out_counter_value);
             }
             if (slider_out_counter_value == 100)
             {
-                test_checksum = Convert.ToString(slider_out_counter_value);
+                procent = Convert.ToString(slider_out_counter_value);
             }
 
             //output - RED BOX
-            label_wyp_con_7.Content = test_checksum + "%";
-            SerialData.Text = "!" + Convert.ToString(listBox_adres_driver.SelectedItem) + "WYP07=" + test_checksum + "*";
+            label_wyp_con_7.Content = procent + "%";
+            SerialData.Text = "!" + Convert.ToString(listBox_adres_driver.SelectedItem) + "WYP07=" + procent + "*";
             SerialCmdSend(SerialData.Text);
             Thread.Sleep(50);
 
@@ -281,20 +281,20 @@ namespace Stair_Lighting_Driver
 
             if (slider_out_counter_value < 10)
             {
-                test_checksum = "00" + Convert.ToString(slider_out_counter_value);
+                procent = "00" + Convert.ToString(slider_out_counter_value);
             }
             if ((slider_out_counter_value >= 10) && (slider_out_counter_value < 100))
             {
-                test_checksum = "0" + Convert.ToString(slider_out_counter_value);
+                procent = "0" + Convert.ToString(slider_out_counter_value);
             }
             if (slider_out_counter_value == 100)
             {
-                test_checksum = Convert.ToString(slider_out_counter_value);
+                procent = Convert.ToString(slider_out_counter_value);
             }
 
             //output - RED BOX
-            label_wyp_con_8.Content = test_checksum + "%";
-            SerialData.Text = "!" + Convert.ToString(listBox_adres_driver.SelectedItem) + "WYP08=" + test_checksum + "*";
+            label_wyp_con_8.Content = procent + "%";
+            SerialData.Text = "!" + Convert.ToString(listBox_adres_driver.SelectedItem) + "WYP08=" + procent + "*";
             SerialCmdSend(SerialData.Text);
             Thread.Sleep(50);
 
@@ -305,20 +305,20 @@ namespace Stair_Lighting_Driver
 
             if (slider_out_counter_value < 10)
             {
-                test_checksum = "00" + Convert.ToString(slider_out_counter_value);
+                procent = "00" + Convert.ToString(slider_out_counter_value);
             }
             if ((slider_out_counter_value >= 10) && (slider_out_counter_value < 100))
             {
-                test_checksum = "0" + Convert.ToString(slider_out_counter_value);
+                procent = "0" + Convert.ToString(slider_out_counter_value);
             }
             if (slider_out_counter_value == 100)
             {
-                test_checksum = Convert.ToString(slider_out_counter_value);
+                procent = Convert.ToString(slider_out_counter_value);
             }
 
             //output - RED BOX
-            label_wyp_con_9.Content = test_checksum + "%";
-            SerialData.Text = "!" + Convert.ToString(listBox_adres_driver.SelectedItem) + "WYP09=" + test_checksum + "*";
+            label_wyp_con_9.Content = procent + "%";
+            SerialData.Text = "!" + Convert.ToString(listBox_adres_driver.SelectedItem) + "WYP09=" + procent + "*";
             SerialCmdSend(SerialData.Text);
             Thread.Sleep(50);
 
@@ -328,20 +328,20 @@ namespace Stair_Lighting_Driver
 
             if (slider_out_counter_value < 10)
             {
-                test_checksum = "00" + Convert.ToString(slider_out_counter_value);
+                procent = "00" + Convert.ToString(slider_out_counter_value);
             }
             if ((slider_out_counter_value >= 10) && (slider_out_counter_value < 100))
             {
-                test_checksum = "0" + Convert.ToString(slider_out_counter_value);
+                procent = "0" + Convert.ToString(slider_out_counter_value);
             }
             if (slider_out_counter_value == 100)
             {
-                test_checksum = Convert.ToString(slider_out_counter_value);
+                procent = Convert.ToString(slider_out_counter_value);
             }
 
             //output - RED BOX
-            label_wyp_con_10.Content = test_checksum + "%";
-            SerialData.Text = "!" + Convert.ToString(listBox_adres_driver.SelectedItem) + "WYP10=" + test_checksum + "*";
+            label_wyp_con_10.Content = procent + "%";
+            SerialData.Text = "!" + Convert.ToString(listBox_adres_driver.SelectedItem) + "WYP10=" + procent + "*";
             SerialCmdSend(SerialData.Text);
             Thread.Sleep(50);
 
@@ -351,20 +351,20 @@ namespace Stair_Lighting_Driver
 
             if (slider_out_counter_value < 10)
             {
-                test_checksum = "00" + Convert.ToString(slider_out_counter_value);
+                procent = "00" + Convert.ToString(slider_out_counter_value);
             }
             if ((slider_out_counter_value >= 10) && (slider_out_counter_value < 100))
             {
-                test_checksum = "0" + Convert.ToString(slider_out_counter_value);
+                procent = "0" + Convert.ToString(slider_out_counter_value);
             }
             if (slider_out_counter_value == 100)
             {
-                test_checksum = Convert.ToString(slider_out_counter_value);
+                procent = Convert.ToString(slider_out_counter_value);
             }
 
             //output - RED BOX
-            label_wyp_con_11.Content = test_checksum + "%";
-            SerialData.Text = "!" + Convert.ToString(listBox_adres_driver.SelectedItem) + "WYP11=" + test_checksum + "*";
+            label_wyp_con_11.Content = procent + "%";
+            SerialData.Text = "!" + Convert.ToString(listBox_adres_driver.SelectedItem) + "WYP11=" + procent + "*";
             SerialCmdSend(SerialData.Text);
             Thread.Sleep(50);
 
@@ -376,20 +376,20 @@ namespace Stair_Lighting_Driver
 
             if (slider_out_counter_value < 10)
             {
-                test_checksum = "00" + Convert.ToString(slider_out_counter_value);
+                procent = "00" + Convert.ToString(slider_out_counter_value);
             }
             if ((slider_out_counter_value >= 10) && (slider_out_counter_value < 100))
             {
-                test_checksum = "0" + Convert.ToString(slider_out_counter_value);
+                procent = "0" + Convert.ToString(slider_out_counter_value);
             }
             if (slider_out_counter_value == 100)
             {
-                test_checksum = Convert.ToString(slider_out_counter_value);
+                procent = Convert.ToString(slider_out_counter_value);
             }
 
             //output - RED BOX
-            label_wyp_con_12.Content = test_checksum + "%";
-            SerialData.Text = "!" + Convert.ToString(listBox_adres_driver.SelectedItem) + "WYP12=" + test_checksum + "*";
+            label_wyp_con_12.Content = procent + "%";
+            SerialData.Text = "!" + Convert.ToString(listBox_adres_driver.SelectedItem) + "WYP12=" + procent + "*";
             SerialCmdSend(SerialData.Text);
             Thread.Sleep(50);
 
@@ -400,20 +400,20 @@ namespace Stair_Lighting_Driver
 
             if (slider_out_counter_value < 10)
             {
-                test_checksum = "00" + Convert.ToString(slider_out_counter_value);
+                procent = "00" + Convert.ToString(slider_out_counter_value);
             }
             if ((slider_out_counter_value >= 10) && (slider_out_counter_value < 100))
             {
-                test_checksum = "0" + Convert.ToString(slider_out_counter_value);
+                procent = "0" + Convert.ToString(slider_out_counter_value);
             }
             if (slider_out_counter_value == 100)
             {
-                test_checksum = Convert.ToString(slider_out_counter_value);
+                procent = Convert.ToString(slider_out_counter_value);
             }
 
             //output - RED BOX
-            label_wyp_con_13.Content = test_checksum + "%";
-            SerialData.Text = "!" + Convert.ToString(listBox_adres_driver.SelectedItem) + "WYP13=" + test_checksum + "*";
+            label_wyp_con_13.Content = procent + "%";
+            SerialData.Text = "!" + Convert.ToString(listBox_adres_driver.SelectedItem) + "WYP13=" + procent + "*";
             SerialCmdSend(SerialData.Text);
             Thread.Sleep(50);
 
@@ -425,20 +425,20 @@ namespace Stair_Lighting_Driver
 
             if (slider_out_counter_value < 10)
             {
-                test_checksum = "00" + Convert.ToString(slider_out_counter_value);
+                procent = "00" + Convert.ToString(slider_out_counter_value);
             }
             if ((slider_out_counter_value >= 10) && (slider_out_counter_value < 100))
             {
-                test_checksum = "0" + Convert.ToString(slider_out_counter_value);
+                procent = "0" + Convert.ToString(slider_out_counter_value);
             }
             if (slider_out_counter_value == 100)
             {
-                test_checksum = Convert.ToString(slider_out_counter_value);
+                procent = Convert.ToString(slider_out_counter_value);
             }
 
             //output - RED BOX
-            label_wyp_con_14.Content = test_checksum + "%";
-            SerialData.Text = "!" + Convert.ToString(listBox_adres_driver.SelectedItem) + "WYP14=" + test_checksum + "*";
+            label_wyp_con_14.Content = procent + "%";
+            SerialData.Text = "!" + Convert.ToString(listBox_adres_driver.SelectedItem) + "WYP14=" + procent + "*";
             SerialCmdSend(SerialData.Text);
             Thread.Sleep(50);
 
@@ -451,20 +451,20 @@ namespace Stair_Lighting_Driver
 
             if (slider_out_counter_value < 10)
             {
-                test_checksum = "00" + Convert.ToString(slider_out_counter_value);
+                procent = "00" + Convert.ToString(slider_out_counter_value);
             }
             if ((slider_out_counter_value >= 10) && (slider_out_counter_value < 100))
             {
-                test_checksum = "0" + Convert.ToString(slider_out_counter_value);
+                procent = "0" + Convert.ToString(slider_out_counter_value);
             }
             if (slider_out_counter_value == 100)
             {
-                test_checksum = Convert.ToString(slider_out_counter_value);
+                procent = Convert.ToString(slider_out_counter_value);
             }
 
             //output - RED BOX
-            label_wyp_con_15.Content = test_checksum + "%";
-            SerialData.Text = "!" + Convert.ToString(listBox_adres_driver.SelectedItem) + "WYP15=" + test_checksum + "*";
+            label_wyp_con_15.Content = procent + "%";
+            SerialData.Text = "!" + Convert.ToString(listBox_adres_driver.SelectedItem) + "WYP15=" + procent + "*";
             SerialCmdSend(SerialData.Text);
             Thread.Sleep(50);
 
@@ -476,20 +476,20 @@ namespace Stair_Lighting_Driver
 
             if (slider_out_counter_value < 10)
             {
-                test_checksum = "00" + Convert.ToString(slider_out_counter_value);
+                procent = "00" + Convert.ToString(slider_out_counter_value);
             }
             if ((slider_out_counter_value >= 10) && (slider_out_counter_value < 100))
             {
-                test_checksum = "0" + Convert.ToString(slider_out_counter_value);
+                procent = "0" + Convert.ToString(slider_out_counter_value);
             }
             if (slider_out_counter_value == 100)
             {
-                test_checksum = Convert.ToString(slider_out_counter_value);
+                procent = Convert.ToString(slider_out_counter_value);
             }
 
             //output - RED BOX
-            label_wyp_con_16.Content = test_checksum + "%";
-            SerialData.Text = "!" + Convert.ToString(listBox_adres_driver.SelectedItem) + "WYP16=" + test_checksum + "*";
+            label_wyp_con_16.Content = procent + "%";
+            SerialData.Text = "!" + Convert.ToString(listBox_adres_driver.SelectedItem) + "WYP16=" + procent + "*";
             SerialCmdSend(SerialData.Text);
             Thread.Sleep(50);
 
@@ -501,20 +501,20 @@ namespace Stair_Lighting_Driver
 
             if (slider_out_counter_value < 10)
             {
-                test_checksum = "00" + Convert.ToString(slider_out_counter_value);
+                procent = "00" + Convert.ToString(slider_out_counter_value);
             }
             if ((slider_out_counter_value >= 10) && (slider_out_counter_value < 100))
             {
-                test_checksum = "0" + Convert.ToString(slider_out_counter_value);
+                procent = "0" + Convert.ToString(slider_out_counter_value);
             }
             if (slider_out_counter_value == 100)
             {
-                test_checksum = Convert.ToString(slider_out_counter_value);
+                procent = Convert.ToString(slider_out_counter_value);
             }
 
             //output - RED BOX
-            label_wyp_con_17.Content = test_checksum + "%";
-            SerialData.Text = "!" + Convert.ToString(listBox_adres_driver.SelectedItem) + "WYP17=" + test_checksum + "*";
+            label_wyp_con_17.Content = procent + "%";
+            SerialData.Text = "!" + Convert.ToString(listBox_adres_driver.SelectedItem) + "WYP17=" + procent + "*";
             SerialCmdSend(SerialData.Text);
             Thread.Sleep(50);
 
@@ -527,20 +527,20 @@ namespace Stair_Lighting_Driver
 
             if (slider_out_counter_value < 10)
             {
-                test_checksum = "00" + Convert.ToString(slider_out_counter_value);
+                procent = "00" + Convert.ToString(slider_out_counter_value);
             }
             if ((slider_out_counter_value >= 10) && (slider_out_counter_value < 100))
             {
-                test_checksum = "0" + Convert.ToString(slider_out_counter_value);
+                procent = "0" + Convert.ToString(slider_out_counter_value);
             }
             if (slider_out_counter_value == 100)
             {
-                test_checksum = Convert.ToString(slider_out_counter_value);
+                procent = Convert.ToString(slider_out_counter_value);
             }
 
             //output - RED BOX
-            label_wyp_con_18.Content = test_checksum + "%";
-            SerialData.Text = "!" + Convert.ToString(listBox_adres_driver.SelectedItem) + "WYP18=" + test_checksum + "*";
+            label_wyp_con_18.Content = procent + "%";
+            SerialData.Text = "!" + Convert.ToString(listBox_adres_driver.SelectedItem) + "WYP18=" + procent + "*";
             SerialCmdSend(SerialData.Text);
             Thread.Sleep(50);
 
@@ -552,20 +552,20 @@ namespace Stair_Lighting_Driver
 
             if (slider_out_counter_value < 10)
             {
-                test_checksum = "00" + Convert.ToString(slider_out_counter_value);
+                procent = "00" + Convert.ToString(slider_out_counter_value);
             }
             if ((slider_out_counter_value >= 10) && (slider_out_counter_value < 100))
             {
-                test_checksum = "0" + Convert.ToString(slider_out_counter_value);
+                procent = "0" + Convert.ToString(slider_out_counter_value);
             }
             if (slider_out_counter_value == 100)
             {
-                test_checksum = Convert.ToString(slider_out_counter_value);
+                procent = Convert.ToString(slider_out_counter_value);
             }
 
             //output - RED BOX
-            label_wyp_con_19.Content = test_checksum + "%";
-            SerialData.Text = "!" + Convert.ToString(listBox_adres_driver.SelectedItem) + "WYP19=" + test_checksum + "*";
+            label_wyp_con_19.Content = procent + "%";
+            SerialData.Text = "!" + Convert.ToString(listBox_adres_driver.SelectedItem) + "WYP19=" + procent + "*";
             SerialCmdSend(SerialData.Text);
             Thread.Sleep(50);
 
@@ -578,20 +578,20 @@ namespace Stair_Lighting_Driver
 
             if (slider_out_counter_value < 10)
             {
-                test_checksum = "00" + Convert.ToString(slider_out_counter_value);
+                procent = "00" + Convert.ToString(slider_out_counter_value);
             }
             if ((slider_out_counter_value >= 10) && (slider_out_counter_value < 100))
             {
-                test_checksum = "0" + Convert.ToString(slider_out_counter_value);
+                procent = "0" + Convert.ToString(slider_out_counter_value);
             }
             if (slider_out_counter_value == 100)
             {
-                test_checksum = Convert.ToString(slider_out_counter_value);
+                procent = Convert.ToString(slider_out_counter_value);
             }
 
             //output - RED BOX
-            label_wyp_con_20.Content = test_checksum + "%";
-            SerialData.Text = "!" + Convert.ToString(listBox_adres_driver.SelectedItem) + "WYP20=" + test_checksum + "*";
+            label_wyp_con_20.Content = procent + "%";
+            SerialData.Text = "!" + Convert.ToString(listBox_adres_driver.SelectedItem) + "WYP20=" + procent + "*";
             SerialCmdSend(SerialData.Text);
             Thread.Sleep(50);
 
@@ -609,56 +609,56 @@ namespace Stair_Lighting_Driver
 
         private void button_save_inputs_settings_Click(object sender, RoutedEventArgs e)
         {
-            string test = "0";
+            string input_code = "0";
             //---------------------------INPUT1
             if (radioButton_none_on.IsChecked==true)
             {
-                test = "0";
+                input_code = "0";
             }
             if (radioButton_in1_on.IsChecked==true)
             {
-                test = "3";
+                input_code = "3";
             }
             if (radioButton_in2_on.IsChecked==true)
             {
-                test = "4";
+                input_code = "4";
             }
             if (radioButton_in3_on.IsChecked==true)
             {
-                test = "1";
+                input_code = "1";
             }
             if (radioButton_in4_on.IsChecked==true)
             {
-                test = "2";
+                input_code = "2";
             }
 
-            SerialData.Text = "!" + Convert.ToString(listBox_adres_driver.SelectedItem) + "SET_PON=" + test + "*";
+            SerialData.Text = "!" + Convert.ToString(listBox_adres_driver.SelectedItem) + "SET_PON=" + input_code + "*";
             SerialCmdSend(SerialData.Text);
             Thread.Sleep(50);
 
             //---------------------------INPUT2
             if (radioButton_none_off.IsChecked == true)
             {
-                test = "0";
+                input_code = "0";
             }
             if (radioButton_in1_off.IsChecked == true)
             {
-                test = "3";
+                input_code = "3";
             }
             if (radioButton_in2_off.IsChecked == true)
             {
-                test = "4";
+                input_code = "4";
             }
             if (radioButton_in3_off.IsChecked == true)
             {
-                test = "1";
+                input_code = "1";
             }
             if (radioButton_in4_off.IsChecked == true)
             {
-                test = "2";
+                input_code = "2";
             }
 
-            SerialData.Text = "!" + Convert.ToString(listBox_adres_driver.SelectedItem) + "SET_POFF=" + test + "*";
+            SerialData.Text = "!" + Convert.ToString(listBox_adres_driver.SelectedItem) + "SET_POFF=" + input_code + "*";
             SerialCmdSend(SerialData.Text);
             Thread.Sleep(50);
 
@@ -699,9 +699,9 @@ namespace Stair_Lighting_Driver
 
         private void textBox_ani_1_time_1_TextChanged(object sender, TextChangedEventArgs e)
         {
-            string test = textBox_ani_1_time_1.Text.Trim();
+            string text = textBox_ani_1_time_1.Text.Trim();
             double result;
-            if (double.TryParse(test, out result))
+            if (double.TryParse(text, out result))
             {
 
             }
@@ -714,8 +714,8 @@ namespace Stair_Lighting_Driver
 
         private void ThreadStartingPoint()
         {
-            LoadingWindows test = new LoadingWindows();
-            test.Show();
+            LoadingWindows loading_window = new LoadingWindows();
+            loading_window.Show();
             System.Windows.Threading.Dispatcher.Run();
         }
 

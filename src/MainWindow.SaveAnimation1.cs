@@ -27,10 +27,10 @@ public partial class MainWindow : Window
     private void button_save_ani_1_Click(object sender, RoutedEventArgs e)
     {
         if (!Czasy_animacji_poprawne(ani_1_times, textBox_ani_1_delay)) return;
-        Thread StngrThread = new Thread(ThreadStartingPoint);
-        StngrThread.SetApartmentState(ApartmentState.STA);
-        StngrThread.IsBackground = true;
-        StngrThread.Start();
+        Thread loading_thread = new Thread(ThreadStartingPoint);
+        loading_thread.SetApartmentState(ApartmentState.STA);
+        loading_thread.IsBackground = true;
+        loading_thread.Start();
         int time;
         string time_ani_send;
         string check_anime;

@@ -164,19 +164,19 @@ namespace Stair_Lighting_Driver
             }
             string procent = "000";
            
-                double abx = Math.Floor(slider_out_1.Value);
-                if (abx < 10)
+                double liczba = Math.Floor(slider_out_1.Value);
+                if (liczba < 10)
                 {
-                    procent = "00" + Convert.ToString(abx);
+                    procent = "00" + Convert.ToString(liczba);
 
                 }
-                else if (abx < 100)
+                else if (liczba < 100)
                 {
-                    procent = "0" + Convert.ToString(abx);
+                    procent = "0" + Convert.ToString(liczba);
                 }
-                else if (abx == 100)
+                else if (liczba == 100)
                 {
-                    procent = Convert.ToString(abx);
+                    procent = Convert.ToString(liczba);
 
                 }
          
@@ -201,19 +201,19 @@ namespace Stair_Lighting_Driver
             }
             string procent = "000";
 
-            double abx = Math.Floor(slider_out_2.Value);
-            if (abx < 10)
+            double liczba = Math.Floor(slider_out_2.Value);
+            if (liczba < 10)
             {
-                procent = "00" + Convert.ToString(abx);
+                procent = "00" + Convert.ToString(liczba);
 
             }
-            else if (abx < 100)
+            else if (liczba < 100)
             {
-                procent = "0" + Convert.ToString(abx);
+                procent = "0" + Convert.ToString(liczba);
             }
-            else if (abx == 100)
+            else if (liczba == 100)
             {
-                procent = Convert.ToString(abx);
+                procent = Convert.ToString(liczba);
 
             }
 
@@ -231,19 +231,19 @@ namespace Stair_Lighting_Driver
             }
             string procent = "000";
 
-            double abx = Math.Floor(slider_out_3.Value);
-            if (abx < 10)
+            double liczba = Math.Floor(slider_out_3.Value);
+            if (liczba < 10)
             {
-                procent = "00" + Convert.ToString(abx);
+                procent = "00" + Convert.ToString(liczba);
 
             }
-            else if (abx < 100)
+            else if (liczba < 100)
             {
-                procent = "0" + Convert.ToString(abx);
+                procent = "0" + Convert.ToString(liczba);
             }
-            else if (abx == 100)
+            else if (liczba == 100)
             {
-                procent = Convert.ToString(abx);
+                procent = Convert.ToString(liczba);
 
             }
 
@@ -261,19 +261,19 @@ namespace Stair_Lighting_Driver
             }
             string procent = "000";
 
-            double abx = Math.Floor(slider_out_4.Value);
-            if (abx < 10)
+            double liczba = Math.Floor(slider_out_4.Value);
+            if (liczba < 10)
             {
-                procent = "00" + Convert.ToString(abx);
+                procent = "00" + Convert.ToString(liczba);
 
             }
-            else if (abx < 100)
+            else if (liczba < 100)
             {
-                procent = "0" + Convert.ToString(abx);
+                procent = "0" + Convert.ToString(liczba);
             }
-            else if (abx == 100)
+            else if (liczba == 100)
             {
-                procent = Convert.ToString(abx);
+                procent = Convert.ToString(liczba);
 
             }
 
@@ -291,19 +291,19 @@ namespace Stair_Lighting_Driver
             }
             string procent = "000";
 
-            double abx = Math.Floor(slider_out_5.Value);
-            if (abx < 10)
+            double liczba = Math.Floor(slider_out_5.Value);
+            if (liczba < 10)
             {
-                procent = "00" + Convert.ToString(abx);
+                procent = "00" + Convert.ToString(liczba);
 
             }
-            else if (abx < 100)
+            else if (liczba < 100)
             {
-                procent = "0" + Convert.ToString(abx);
+                procent = "0" + Convert.ToString(liczba);
             }
-            else if (abx == 100)
+            else if (liczba == 100)
             {
-                procent = Convert.ToString(abx);
+                procent = Convert.ToString(liczba);
 
             }
 
