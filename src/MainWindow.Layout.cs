@@ -18,7 +18,7 @@ namespace Stair_Lighting_Driver
 
         private void comboBox_anime1_type_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
-            Set_regim_settings_in_window_3((int)comboBox_anime1_type.SelectedIndex);
+            Set_regim_settings_in_window_3(comboBox_anime1_type.SelectedIndex);
         }
 
         // Kontrolki kroków animacji 1 (te same tablice, które dostaje Animation_steps)

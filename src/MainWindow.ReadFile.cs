@@ -1111,7 +1111,7 @@ namespace Stair_Lighting_Driver {
                             //Ilość schodów
                             if (split[0] == "STAIRS")
                             {
-                                TextBox_ilosc_schodow.Text = (split[1]);
+                                TextBox_ilosc_schodow.Text = split[1];
                             }
 
                         }

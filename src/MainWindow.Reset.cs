@@ -11,10 +11,10 @@ namespace Stair_Lighting_Driver
     {
         private void button_set_reset_Click(object sender, RoutedEventArgs e)
         {
-            string captp = "Reset";
-            string msgp = "Wykonać reset urządzenia? " + Environment.NewLine + "Wszystkie dotychczasowe ustawienia zostaną skasowane.";
-            int rep = (int)System.Windows.MessageBox.Show(msgp, captp, System.Windows.MessageBoxButton.YesNo, MessageBoxImage.Question);
-            if (rep == ((int)System.Windows.MessageBoxResult.Yes))
+            string caption = "Reset";
+            string message = "Wykonać reset urządzenia? " + Environment.NewLine + "Wszystkie dotychczasowe ustawienia zostaną skasowane.";
+            MessageBoxResult answer = MessageBox.Show(message, caption, MessageBoxButton.YesNo, MessageBoxImage.Question);
+            if (answer == MessageBoxResult.Yes)
             {
                 SerialData.Text = "!" + Convert.ToString(listBox_adres_driver.SelectedItem) + "RESET*";
                 SerialCmdSend(this.SerialData.Text);

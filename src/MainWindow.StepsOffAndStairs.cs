@@ -222,7 +222,7 @@ private void TextBox_ilosc_schodow_TextChanged(object sender, TextChangedEventAr
             if (MessageBox.Show("Czy napewno wykonać zapis?\nWszystkie dotychczasowe ustawienia zostaną utracone", "Zapis ilości schodów", MessageBoxButton.YesNo, MessageBoxImage.Warning) == MessageBoxResult.No) {
                 return;
             } else {
-                int stair_temp = (Int16)(Convert.ToInt16(TextBox_ilosc_schodow.Text));
+                int stair_temp = Convert.ToInt16(TextBox_ilosc_schodow.Text);
                 string stair_text;
                 if (stair_temp < 10)
                 {
