@@ -13,7 +13,7 @@ namespace Stair_Lighting_Driver
     /// </summary>
     public partial class MainWindow : Window
     {
-        #region RANDOM FUNCT
+        #region Czasy kroków: tylko liczby
                 /// <summary>
         /// переопределение TextBox для ввода только чисел
         /// </summary>
@@ -522,7 +522,7 @@ namespace Stair_Lighting_Driver
             Close();
         }
 
-        #region Definition of number animation option zagolovok
+        #region Wejścia załączające i wyłączające
         private void radioButton_in1_off_Click(object sender, RoutedEventArgs e)
         {
             
