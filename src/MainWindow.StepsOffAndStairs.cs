@@ -31,7 +31,7 @@ private void checkBox_ani_2_off_11_Checked(object sender, RoutedEventArgs e) {
         private void checkBox_ani_2_off_11_Unchecked(object sender, RoutedEventArgs e) {
             textBox_ani_2_time_11.Text = ani_2_time_11_temp;
             textBox_ani_2_11.IsEnabled = true;
-            if (comboBox_anime1_type.SelectedIndex != 7 && comboBox_anime1_type.SelectedIndex != 8) {
+            if (comboBox_anime2_type.SelectedIndex != 7 && comboBox_anime2_type.SelectedIndex != 8) {
                 textBox_ani_2_time_11.IsEnabled = true;
             }
             slider_out_11.Value = 100;
@@ -50,7 +50,7 @@ private void checkBox_ani_2_off_11_Checked(object sender, RoutedEventArgs e) {
         private void checkBox_ani_2_off_12_Unchecked(object sender, RoutedEventArgs e) {
             textBox_ani_2_time_12.Text = ani_2_time_12_temp;
             textBox_ani_2_12.IsEnabled = true;
-            if (comboBox_anime1_type.SelectedIndex != 7 && comboBox_anime1_type.SelectedIndex != 8) {
+            if (comboBox_anime2_type.SelectedIndex != 7 && comboBox_anime2_type.SelectedIndex != 8) {
                 textBox_ani_2_time_12.IsEnabled = true;
             }
             slider_out_12.Value = 100;
@@ -69,7 +69,7 @@ private void checkBox_ani_2_off_13_Checked(object sender, RoutedEventArgs e) {
         private void checkBox_ani_2_off_13_Unchecked(object sender, RoutedEventArgs e) {
             textBox_ani_2_time_13.Text = ani_2_time_13_temp;
             textBox_ani_2_13.IsEnabled = true;
-            if (comboBox_anime1_type.SelectedIndex != 7 && comboBox_anime1_type.SelectedIndex != 8) {
+            if (comboBox_anime2_type.SelectedIndex != 7 && comboBox_anime2_type.SelectedIndex != 8) {
                 textBox_ani_2_time_13.IsEnabled = true;
             }
             slider_out_13.Value = 100;
@@ -88,7 +88,7 @@ private void checkBox_ani_2_off_13_Checked(object sender, RoutedEventArgs e) {
         private void checkBox_ani_2_off_14_Unchecked(object sender, RoutedEventArgs e) {
             textBox_ani_2_time_14.Text = ani_2_time_14_temp;
             textBox_ani_2_14.IsEnabled = true;
-            if (comboBox_anime1_type.SelectedIndex != 7 && comboBox_anime1_type.SelectedIndex != 8) {
+            if (comboBox_anime2_type.SelectedIndex != 7 && comboBox_anime2_type.SelectedIndex != 8) {
                 textBox_ani_2_time_14.IsEnabled = true;
             }
             slider_out_14.Value = 100;
@@ -107,7 +107,7 @@ private void checkBox_ani_2_off_13_Checked(object sender, RoutedEventArgs e) {
         private void checkBox_ani_2_off_15_Unchecked(object sender, RoutedEventArgs e) {
             textBox_ani_2_time_15.Text = ani_2_time_15_temp;
             textBox_ani_2_15.IsEnabled = true;
-            if (comboBox_anime1_type.SelectedIndex != 7 && comboBox_anime1_type.SelectedIndex != 8) {
+            if (comboBox_anime2_type.SelectedIndex != 7 && comboBox_anime2_type.SelectedIndex != 8) {
                 textBox_ani_2_time_15.IsEnabled = true;
             }
             slider_out_15.Value = 100;
@@ -126,7 +126,7 @@ private void checkBox_ani_2_off_13_Checked(object sender, RoutedEventArgs e) {
         private void checkBox_ani_2_off_16_Unchecked(object sender, RoutedEventArgs e) {
             textBox_ani_2_time_16.Text = ani_2_time_16_temp;
             textBox_ani_2_16.IsEnabled = true;
-            if (comboBox_anime1_type.SelectedIndex != 7 && comboBox_anime1_type.SelectedIndex != 8) {
+            if (comboBox_anime2_type.SelectedIndex != 7 && comboBox_anime2_type.SelectedIndex != 8) {
                 textBox_ani_2_time_16.IsEnabled = true;
             }
             slider_out_16.Value = 100;
@@ -145,7 +145,7 @@ private void checkBox_ani_2_off_13_Checked(object sender, RoutedEventArgs e) {
         private void checkBox_ani_2_off_17_Unchecked(object sender, RoutedEventArgs e) {
             textBox_ani_2_time_17.Text = ani_2_time_17_temp;
             textBox_ani_2_17.IsEnabled = true;
-            if (comboBox_anime1_type.SelectedIndex != 7 && comboBox_anime1_type.SelectedIndex != 8) {
+            if (comboBox_anime2_type.SelectedIndex != 7 && comboBox_anime2_type.SelectedIndex != 8) {
                 textBox_ani_2_time_17.IsEnabled = true;
             }
             slider_out_17.Value = 100;
@@ -164,7 +164,7 @@ private void checkBox_ani_2_off_13_Checked(object sender, RoutedEventArgs e) {
         private void checkBox_ani_2_off_18_Unchecked(object sender, RoutedEventArgs e) {
             textBox_ani_2_time_18.Text = ani_2_time_18_temp;
             textBox_ani_2_18.IsEnabled = true;
-            if (comboBox_anime1_type.SelectedIndex != 7 && comboBox_anime1_type.SelectedIndex != 8) {
+            if (comboBox_anime2_type.SelectedIndex != 7 && comboBox_anime2_type.SelectedIndex != 8) {
                 textBox_ani_2_time_18.IsEnabled = true;
             }
             slider_out_18.Value = 100;
@@ -183,7 +183,7 @@ private void checkBox_ani_2_off_13_Checked(object sender, RoutedEventArgs e) {
         private void checkBox_ani_2_off_19_Unchecked(object sender, RoutedEventArgs e) {
             textBox_ani_2_time_19.Text = ani_2_time_19_temp;
             textBox_ani_2_19.IsEnabled = true;
-            if (comboBox_anime1_type.SelectedIndex != 7 && comboBox_anime1_type.SelectedIndex != 8) {
+            if (comboBox_anime2_type.SelectedIndex != 7 && comboBox_anime2_type.SelectedIndex != 8) {
                 textBox_ani_2_time_19.IsEnabled = true;
             }
             slider_out_19.Value = 100;
@@ -202,7 +202,7 @@ private void checkBox_ani_2_off_13_Checked(object sender, RoutedEventArgs e) {
         private void checkBox_ani_2_off_20_Unchecked(object sender, RoutedEventArgs e) {
             textBox_ani_2_time_20.Text = ani_2_time_20_temp;
             textBox_ani_2_20.IsEnabled = true;
-            if (comboBox_anime1_type.SelectedIndex != 7 && comboBox_anime1_type.SelectedIndex != 8) {
+            if (comboBox_anime2_type.SelectedIndex != 7 && comboBox_anime2_type.SelectedIndex != 8) {
                 textBox_ani_2_time_20.IsEnabled = true;
             }
             slider_out_20.Value = 100;
