@@ -279,6 +279,7 @@ namespace Stair_Lighting_Driver
 					try
 					{
 						serial.Close();
+						serial.DataReceived -= new SerialDataReceivedEventHandler(Recieve);
 						button_open_port.Content = "Otwórz";
 						list_port_names.IsEnabled = true;
 						expander1.IsEnabled = false;

@@ -227,11 +227,11 @@ private void TextBox_ilosc_schodow_TextChanged(object sender, TextChangedEventAr
                 if (stair_temp < 10)
                 {
                     stair_text = "0";
-                    stair_text += TextBox_ilosc_schodow.Text;
+                    stair_text += Convert.ToString(stair_temp);
                 }
                 else
                 {
-                    stair_text = TextBox_ilosc_schodow.Text;
+                    stair_text = Convert.ToString(stair_temp);
                 }
                 SerialData.Text = "!" + Convert.ToString(listBox_adres_driver.SelectedItem) + "STAIR=" + stair_text + "*";
                 SerialCmdSend(SerialData.Text);
